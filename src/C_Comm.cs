@@ -1,0 +1,380 @@
+using System;
+using System.Windows.Forms;
+using System.Timers;
+using MadMilkman.Ini;
+
+namespace CECommunicator
+{
+    public class C_Comm
+    {
+        public C_oApp oApp;
+
+        public bool Connesso;
+
+        public C_UART UART;
+        public BLT Blt;
+
+
+        private const int BUFFSIZEFIFO = 350;
+        private const int BUFFSIZEMSG = 250;
+        private byte[] MsgTxTlc = new byte[BUFFSIZEFIFO];
+
+        public byte MsgTxLen;
+        public byte MsgRxLen;
+
+        private int LungTx;
+        public byte[] Result = new byte[40];
+        public byte[] MsgTx = new byte[BUFFSIZEMSG];
+        public byte[] MsgRx = new byte[BUFFSIZEMSG];
+
+        private int carcom;
+
+        private static System.Timers.Timer TimerOut = new System.Timers.Timer();
+        static private bool FuoriTempo = false;
+
+
+        public C_Comm()         // CComunicazioni
+        {
+            Blt = new BLT(Result);
+            UART = new C_UART(Result);
+            TimerOut.Elapsed += new ElapsedEventHandler(TimerOutEventProc);
+        }
+        public void ComError()
+        //++++++++++++
+        {
+            MessageBox.Show("Comunicazione Fallita!",
+                "Attenzione",
+                MessageBoxButtons.OK,
+                MessageBoxIcon.Asterisk);
+        }
+
+        public bool OpenPort(string Portn)
+        //++++++++++++
+        {
+            if (UART.OpenPort(Portn))
+            {
+                Connesso = true;
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public void StartTimerOut(Double tt)
+        {
+            TimerOut.Stop();
+            FuoriTempo = false;
+            TimerOut.Interval = tt;
+            TimerOut.Start();
+        }
+
+
+        private static void TimerOutEventProc(object source, ElapsedEventArgs e)
+        {
+            TimerOut.Stop();
+            FuoriTempo = true;
+        }
+        public bool OpenPort()
+        {
+            if (Blt.ConnectBySelect())
+            {
+                Connesso = true;
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public void ClosePort()
+        {
+            // Type 1 is Bluetooth and type 2 is serial. Any other value closes nothing but still
+            // clears Connesso.
+            switch (oApp.TipoConnect)
+            {
+                case 1:
+                    Blt.BluetoothDisconnect();
+                    break;
+                case 2:
+                    UART.ClosePort();
+                    break;
+            }
+            Connesso = false;
+        }
+
+        public void ClearInBuffer()
+        {
+            switch (oApp.TipoConnect)
+            {
+                case 1:
+                    Blt.ClearInBuffer();
+                    break;
+                case 2:
+                    UART.ClearInBuffer();
+                    break;
+            }
+        }
+
+        public int NByte()
+        {
+            switch (oApp.TipoConnect)
+            {
+                case 1:
+                    return Blt.NByte;
+                case 2:
+                    return UART.NByte;
+            }
+            // An unknown connection type returns 1 here and in ReadByte and RiceviByte, not -1.
+            return 1;
+        }
+
+        public byte ReadByte()
+        {
+            switch (oApp.TipoConnect)
+            {
+                case 1:
+                    return (byte)Blt.ReadByte();
+                case 2:
+                    return (byte)UART.ReadByte();
+            }
+            return 1;
+        }
+
+        public void Send(byte[] ar, int vv)
+        {
+            switch (oApp.TipoConnect)
+            {
+                case 1:
+                    Blt.Invia(ar, vv);
+                    return;
+                case 2:
+                    UART.Invia(ar, vv);
+                    return;
+            }
+        }
+
+        public int RiceviByte()
+        {
+            switch (oApp.TipoConnect)
+            {
+                case 1:
+                    return Blt.ReadByte();
+                case 2:
+                    return UART.RiceviByte();
+            }
+            return 1;
+        }
+
+
+
+        /// <summary>
+        /// Reads one framed reply: STX (2), length, payload, checksum, ETX (3). A 16 (DLE) escapes
+        /// the byte after it, so an escaped 2, 3 or 16 counts as data. Returns true only when a
+        /// frame passes its checksum and ends in ETX, and false when the timer fires first.
+        /// </summary>
+        public bool Ricevi()
+        {
+            byte cks;
+            int st;
+            bool dle;
+            bool ACK = false;
+            int Dim = 0;
+            int i = 0;
+
+            cks = 0;
+            st = 1;   // start
+
+            dle = false;
+
+            // The timer covers the whole reply, not each byte, so a stream of noise or bad frames
+            // still ends after ten seconds.
+            StartTimerOut(10000);   // 10 sec.      
+            do
+            {
+                carcom = RiceviByte();
+                if (carcom != -1)
+                {
+                    // Every byte is summed before its state is handled, escape bytes included,
+                    // which matches the sender adding 16 to the sum for each escaped byte.
+                    cks += (byte)carcom;
+                    switch (st)
+                    {
+                        case 1:
+                            if (carcom == 2) // STX
+                            {
+                                // Restarts the sum at STX, so noise read before the frame does not
+                                // count.
+                                cks = 2;
+                                dle = false;
+                                st = 2;
+                            }
+                            break;
+                        case 2:
+                            if ((carcom == 16) & (!dle))
+                            {
+                                dle = true;
+                            }
+                            else
+                            {
+                                dle = false;
+                                // The length must fit MsgRx, from 1 to BUFFSIZEMSG. A zero or
+                                // oversized length sends the frame to state 6, which skips bytes
+                                // until an unescaped ETX.
+                                if ((carcom > BUFFSIZEMSG) || (carcom < 1))
+                                {
+                                    st = 6;
+                                }
+                                else
+                                {
+                                    MsgRxLen = (byte)carcom;
+                                    // Dim counts down the payload bytes. For example, length 3
+                                    // means exactly three unescaped data bytes move the state to
+                                    // 4.
+                                    Dim = (byte)carcom;
+                                    i = 0;
+                                    st = 3;
+                                }
+                            }
+                            break;
+                        case 3:
+                            if ((carcom == 16) & (!dle))
+                            {
+                                dle = true;
+                            }
+                            else
+                            {
+                                dle = false;
+                                MsgRx[i++] = (byte)carcom;
+                                if (--Dim == 0)
+                                {
+                                    st = 4;
+                                }
+                            }
+                            break;
+                        case 4:
+                            // By now the checksum byte has been added. A valid frame sums to 0 mod
+                            // 256 from STX through checksum, because the sender writes 256 minus
+                            // the running sum.
+                            if (cks == 0)
+                            {
+                                st = 5;
+                            }
+                            else
+                            {
+                                st = 6;
+                            }
+                            break;
+                        case 5:
+                            // Any byte other than ETX still returns to state 1 without ACK, so the
+                            // frame is dropped and the search for the next STX starts again.
+                            if (carcom == 3)
+                            {
+                                ACK = true;
+                            }
+                            st = 1;
+                            break;
+                        case 6:
+                            // Skipping honours escapes, so an escaped 3 inside a bad frame is not
+                            // taken as its ETX.
+                            if (dle)
+                            {
+                                dle = false;
+
+                            }
+                            else
+                            { if (carcom == 16)
+                                {
+                                    dle = true;
+                                }
+
+                                else
+                                {
+                                    if (carcom == 3)
+                                    {
+                                        st = 1;
+                                    }
+                                }
+                            }
+                            break;
+                        default:
+                            st = 1;
+                            break;
+                    }
+                }
+            } while ((!ACK) & (!FuoriTempo));
+            return ACK;
+        }
+
+
+
+
+
+
+        /// <summary>
+        /// Bytes past BUFFSIZEFIFO are silently dropped, so an oversized frame goes out truncated.
+        /// </summary>
+        private void Putc2(byte car)           //Accoda car
+        {
+            if (LungTx < BUFFSIZEFIFO)
+            {
+                MsgTxTlc[LungTx] = car;
+                LungTx++;
+            }
+        }
+
+        /// <summary>
+        /// Returns the value to add to the checksum: the data byte, plus 16 when an escape was
+        /// written before it.
+        /// </summary>
+        private byte PutDato2(byte dato)
+        {
+            byte rit = 0;
+            //Se dato = 02H,03H o 10H invia 10H + dato
+            if ((dato == 2) || (dato == 3) || (dato == 16))
+            {
+                Putc2(16);
+                rit = 16;
+            }
+            Putc2(dato);
+            return (byte)(rit + dato);
+        }
+
+
+
+        /// <summary>
+        /// Builds and sends a frame from MsgTx and MsgTxLen. The worst case is 350 bytes: six fixed
+        /// bytes plus the length, 250 data bytes and the checksum, each escaped once, which is
+        /// exactly BUFFSIZEFIFO.
+        /// </summary>
+        public void Invia()
+        {
+
+            int i;
+            byte cks;
+            LungTx = 0;
+            // An ETX goes out before STX, and the frame ends with a doubled ETX, around the frame
+            // proper.
+            Putc2(3);
+            Putc2(2);         //STX      
+            cks = 2;           //02H      
+            // The length byte goes through PutDato2 as well, so a length of 2, 3 or 16 is escaped
+            // like data.
+            cks = (byte)(cks + (byte)PutDato2(MsgTxLen));     //scrive Len e aggiorna cks     
+            for (i = 0; i < MsgTxLen; i++)
+            {
+                cks += (byte)PutDato2(MsgTx[i]);   //scrive il messaggio e aggiorna cks
+            }
+            // This makes the whole sum, STX included, come to 0 mod 256, which is the test Ricevi
+            // applies. The checksum byte itself is written unescaped. For example, a running sum
+            // of 0x37 gives 256 - 0x37 = 0xC9.
+            Putc2((byte)(256 - cks));     //checksum
+            Putc2(3);                    //ETX
+            Putc2(3);
+            Send(MsgTxTlc, LungTx);      //Invia         
+        }
+
+    }
+}
