@@ -86,8 +86,8 @@ namespace CECommunicator
             Application.UseWaitCursor = true;
             // Resets both PINs so a cancelled login leaves a value of the wrong length, never the
             // previous PIN.
-            oApp.PassW = "0000";
-            oApp.sPassW = "0000";
+            oApp.PassW = "";
+            oApp.sPassW = "";
             switch (oApp.TipoConnect)
             {
                 case 0:

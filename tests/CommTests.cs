@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Xunit;
+using static CECommunicator.Tests.Ui;
+
+namespace CECommunicator.Tests
+{
+    public class CommTests
+    {
+        private static TcpListener Device()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Environment.SetEnvironmentVariable("CE33_BLUETOOTH", "Prova=127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+            return listener;
+        }
+
+        [Fact]
+        public void FrameGoesOutEscapedAndComesBackWhole() => Run(ui =>
+        {
+            TcpListener listener = Device();
+            var oApp = new C_oApp { TipoConnect = 1 };
+            var comm = new C_Comm { oApp = oApp };
+            Assert.True(comm.OpenPort());
+            NetworkStream peer = listener.AcceptTcpClient().GetStream();
+
+            byte[] payload = { 2, 3, 16, 7 };
+            payload.CopyTo(comm.MsgTx, 0);
+            comm.MsgTxLen = 4;
+            comm.Invia();
+            // ETX, STX, length, each of 2, 3 and 16 after a DLE, checksum 256 - 82, ETX, ETX.
+            byte[] frame = { 3, 2, 4, 16, 2, 16, 3, 16, 16, 7, 174, 3, 3 };
+            var sent = new byte[frame.Length];
+            for (int n = 0; n < sent.Length;)
+                n += peer.Read(sent, n, sent.Length - n);
+            Assert.Equal(frame, sent);
+
+            // A frame whose checksum is off is dropped; the next one is read whole.
+            byte[] bad = { 2, 1, 9, 0, 3 };
+            peer.Write(bad.Concat(frame).ToArray(), 0, bad.Length + frame.Length);
+            Assert.True(comm.Ricevi());
+            Assert.Equal(4, comm.MsgRxLen);
+            Assert.Equal(payload, comm.MsgRx.Take(4).ToArray());
+            comm.ClosePort();
+            listener.Stop();
+        });
+
+        [Fact]
+        public void CancelledOrShortPinGivesTheMessageAndNoConnection() => Run(ui =>
+        {
+            TcpListener listener = Device();
+            MainForm main = ui.Start();
+            main.Show();
+            string message = LocRM.GetString("String46") + "|" + LocRM.GetString("String51");
+            foreach (string pin in new[] { null, "123" })
+            {
+                ui.Pin = pin;
+                ui.Messages.Clear();
+                Click(main, "BtnConnect");
+                ui.WaitFor(() => ui.Messages.Count > 0);
+                Assert.Equal(message, ui.Messages.Single());
+            }
+            Assert.False(listener.Pending());
+            Assert.True(main.Visible);
+            Assert.Empty(Application.OpenForms.OfType<FCE33STD>());
+            listener.Stop();
+        });
+    }
+}
