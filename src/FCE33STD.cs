@@ -284,7 +284,7 @@ namespace CECommunicator
 
         /// <summary>
         /// Starts the sensor test with a cell for each learned radio sensor, active wired zone and
-        /// learned bidirectional device of the tables; the panel's test frames arrive in the
+        /// learned bidirectional device that the pages show; the panel's test frames arrive in the
         /// background.
         /// </summary>
         private void BtnAvviaTest_Click(object sender, EventArgs e)
@@ -294,6 +294,7 @@ namespace CECommunicator
                 CComm.ComError();
                 return;
             }
+            SaveValori();
             FLTest.Controls.Clear();
             for (int slot = 0; slot < 50; slot++)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -27,10 +28,27 @@ namespace CECommunicator.Tests
         private readonly List<MainForm> started = new List<MainForm>();
         private bool busy;
 
+        // One UI thread for the whole run, as the program has: Mono's WinForms keeps state from
+        // the first thread that shows a window.
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                    action();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         public static void Run(Action<Ui> body)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            work.Add(() =>
             {
                 var ui = new Ui();
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -46,10 +64,9 @@ namespace CECommunicator.Tests
                     timerCom.Tick -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), m, "TimerEventProc");
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                     f.Dispose();
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(3)))
+            if (!done.Wait(TimeSpan.FromMinutes(3)))
                 throw new TimeoutException("UI thread did not end");
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
@@ -86,9 +103,19 @@ namespace CECommunicator.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
+        public static IEnumerable<Control> All(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        /// <summary>Clicks the button as a user would, on its page.</summary>
         public static void Click(Control root, string name)
         {
-            Find<Button>(root, name).PerformClick();
+            Button button = Find<Button>(root, name);
+            for (Control c = button; c != null; c = c.Parent)
+                if (c is TabPage page)
+                    ((TabControl)page.Parent).SelectedTab = page;
+            button.PerformClick();
         }
 
         private void Answer(object sender, EventArgs e)
