@@ -49,6 +49,25 @@ namespace CECommunicator.Tests
         });
 
         [Fact]
+        public void ReplyThatDoesNotEchoTheCommandFails() => Run(ui =>
+        {
+            TcpListener listener = Device();
+            var oApp = new C_oApp { TipoConnect = 1 };
+            oApp.CComm = new C_Comm { oApp = oApp };
+            var centrale = new C_CE33(oApp);
+            Assert.True(oApp.CComm.OpenPort());
+            NetworkStream peer = listener.AcceptTcpClient().GetStream();
+
+            // The panel answers 26 to 25 (checksum 256 - 2 - 1 - 26), then 25 to the next 25.
+            peer.Write(new byte[] { 2, 1, 26, 227, 3, 2, 1, 25, 228, 3 }, 0, 10);
+            Assert.False(centrale.SendCommand(25, 0));
+            Assert.False(oApp.InTX);
+            Assert.True(centrale.SendCommand(25, 0));
+            oApp.CComm.ClosePort();
+            listener.Stop();
+        });
+
+        [Fact]
         public void CancelledOrShortPinGivesTheMessageAndNoConnection() => Run(ui =>
         {
             TcpListener listener = Device();

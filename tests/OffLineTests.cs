@@ -65,6 +65,25 @@ namespace CECommunicator.Tests
             File.Delete(file);
         });
 
+        [Fact]
+        public void OlderFileWithoutTheNewerKeysStillOpens() => Run(ui =>
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ce33");
+            FCE33STD w = OpenOffLine(ui, out _);
+            Find<CheckBox>(w, "CBTeleAll").Checked = true;
+            Find<CheckBox>(w, "CBChime").Checked = true;
+            ui.Files.Enqueue(file);
+            Click(w, "BtnSalva");
+            File.WriteAllLines(file, File.ReadAllLines(file).Where(l => !l.StartsWith("NW_") && !l.StartsWith("AvvisiSMS")));
+
+            ui.Files.Enqueue(file);
+            Click(w, "BtnApri");
+            Assert.False(Find<CheckBox>(w, "CBTeleAll").Checked);
+            Assert.True(Find<CheckBox>(w, "CBChime").Checked);
+            Assert.Equal("Sens.radio30", Find<SensRadio>(w, "sensRadio30").Descr);
+            File.Delete(file);
+        });
+
         /// <summary>
         /// A .303 file laid out as LoadOldConfigFromFile reads it: 304 unused bytes, 33 flag bytes,
         /// 122 settings, 85 messages, 50 sensors of 40, 16 keyfobs of 21, 8 numbers of 26, 79 and
