@@ -21,21 +21,10 @@ namespace InTheHand.Net
 
         /// <summary>host:port of the device, as the setting gives it.</summary>
         internal string EndPoint { get; }
-
-        public override string ToString() => EndPoint;
     }
 
     public class BluetoothEndPoint
     {
-        public BluetoothEndPoint(BluetoothAddress address, Guid service)
-        {
-            Address = address;
-            Service = service;
-        }
-
-        public BluetoothAddress Address { get; }
-
-        public Guid Service { get; }
     }
 }
 
@@ -89,7 +78,7 @@ namespace InTheHand.Net.Sockets
             int colon = address.EndPoint.LastIndexOf(':');
             tcp = new TcpClient();
             tcp.Connect(address.EndPoint.Substring(0, colon), int.Parse(address.EndPoint.Substring(colon + 1)));
-            RemoteEndPoint = new BluetoothEndPoint(address, service);
+            RemoteEndPoint = new BluetoothEndPoint();
         }
 
         public NetworkStream GetStream() => tcp.GetStream();
