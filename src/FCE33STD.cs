@@ -94,6 +94,7 @@ namespace CECommunicator
             {
                 SensRadio r = sensRadio[i];
                 centrale.SetSensoriN(i);
+                r.CodRadio = centrale.SensCodiceRadio;
                 r.Descr = centrale.DescrSensore;
                 r.Allert = centrale.Chime;
                 r.Vocale = centrale.SetChimeVocale;
@@ -109,7 +110,6 @@ namespace CECommunicator
                 r.AvvVocali = centrale.SetAvvisiVocaliPerTecnologicoOEsterno;
                 r.Sirena = centrale.SetSirenaPerTecnologicoOEsterno;
                 r.Suoneria = centrale.SetSuoneriaPerTecnologicoOEsterno;
-                r.CodRadio = centrale.SensCodiceRadio;
                 r.Appreso = centrale.SensoreAbil;
                 r.SetControl();
             }

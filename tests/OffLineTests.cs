@@ -119,6 +119,7 @@ namespace CECommunicator.Tests
             Assert.Equal("Porta", r.Descr);
             Assert.Equal("A1B2C3", r.CodRadio);
             Assert.True(r.Appreso);
+            Assert.True(Find<RadioButton>(r, "RBIstantaneo").Checked);
             Assert.Equal("Elimina", Find<Button>(r, "BTNElimina").Text);
             Assert.Equal("120034", Find<Inseritore>(w, "inseritore2").CodRadio);
             Assert.Equal("112", Find<Modem>(w, "modem1").Telefono);
