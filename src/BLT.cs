@@ -48,8 +48,8 @@ namespace CECommunicator
             try
             {
                 // Creating a client here only checks that a Bluetooth stack is available; the
-                // instance is not kept.
-                new BluetoothClient();
+                // instance is closed at once.
+                new BluetoothClient().Close();
                 yy = true;
             }
             catch (Exception ex)
@@ -87,6 +87,7 @@ namespace CECommunicator
         private bool BluetoothConnect(BluetoothAddress addr)
         {
             bool cc = false;
+            ConnectionCleanup();
             cli = new BluetoothClient();
             try
             {

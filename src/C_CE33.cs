@@ -919,7 +919,8 @@ namespace CECommunicator
                         CComm.MsgTxLen = 5;
                         CComm.MsgTx[0] = Command;
                         // Exactly the first four characters of PassW are sent. A PassW shorter
-                        // than four characters makes ElementAt throw, and InTX then stays set.
+                        // than four characters fails the command, so InTX is cleared.
+                        if (oApp.PassW.Length < 4) goto FERR;
                         for (int _i = 0; _i < 4; _i++)
                             CComm.MsgTx[_i + 1] = (byte)oApp.PassW.ElementAt(_i);
 

@@ -15,7 +15,7 @@ namespace CECommunicator
         public BLT Blt;
 
 
-        private const int BUFFSIZEFIFO = 350;
+        private const int BUFFSIZEFIFO = 507;
         private const int BUFFSIZEMSG = 250;
         private byte[] MsgTxTlc = new byte[BUFFSIZEFIFO];
 
@@ -345,9 +345,9 @@ namespace CECommunicator
 
 
         /// <summary>
-        /// Builds and sends a frame from MsgTx and MsgTxLen. The worst case is 350 bytes: six fixed
-        /// bytes plus the length, 250 data bytes and the checksum, each escaped once, which is
-        /// exactly BUFFSIZEFIFO.
+        /// Builds and sends a frame from MsgTx and MsgTxLen. The worst case is 507 bytes: the
+        /// length and 250 data bytes, each escaped once, and five fixed bytes (the checksum is not
+        /// escaped), which is exactly BUFFSIZEFIFO.
         /// </summary>
         public void Invia()
         {

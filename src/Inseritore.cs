@@ -308,6 +308,7 @@ namespace CECommunicator
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing) { FontStrik.Dispose(); TimerApprendi.Dispose(); }
         }
 
         private void InitializeComponent()

@@ -145,6 +145,7 @@ namespace CECommunicator
                     Application.UseWaitCursor = false;
                     return false;
                 default:
+                    Application.UseWaitCursor = false;
                     return false;
             }
         }

@@ -247,6 +247,7 @@ namespace CECommunicator
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing) FontStrik.Dispose();
         }
         
         private void InitializeComponent()

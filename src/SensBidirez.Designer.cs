@@ -11,6 +11,7 @@ namespace CECommunicator
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing) { FontStrik.Dispose(); TimerApprendi.Dispose(); }
         }
 
         #region Component Designer generated code

@@ -363,6 +363,7 @@ namespace CECommunicator
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing) FontStrik.Dispose();
         }
 
         private void InitializeComponent()

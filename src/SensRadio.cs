@@ -217,6 +217,7 @@ namespace CECommunicator
             _Tamper = CB24ore.Checked;
             _Singolo = CBSingolo.Checked;
             _Disabilitato = RBDisabilitato.Checked;
+            _Istantaneo = RBIstantaneo.Checked;
             _Ritardato = RBRitardato.Checked;
             _Totale = RBTotale.Checked;
             _Parziale = RBParziale.Checked;
@@ -556,6 +557,7 @@ namespace CECommunicator
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing) { FontStrik.Dispose(); TimerApprendi.Dispose(); }
         }
 
         private void InitializeComponent()

@@ -44,6 +44,20 @@ namespace CECommunicator.Tests
             Assert.True(comm.Ricevi());
             Assert.Equal(4, comm.MsgRxLen);
             Assert.Equal(payload, comm.MsgRx.Take(4).ToArray());
+
+            // A full sensor table whose bytes run 0, 1, 2, 3 goes out whole: ETX, STX, length,
+            // the data with each 2 and 3 escaped, checksum, ETX, ETX.
+            byte[] table = Enumerable.Range(0, 242).Select(n => (byte)(n % 4)).ToArray();
+            table.CopyTo(comm.MsgTx, 0);
+            comm.MsgTxLen = 242;
+            comm.Invia();
+            var big = new byte[6 + 242 + 120];
+            peer.ReadTimeout = 5000;
+            for (int n = 0; n < big.Length;)
+                n += peer.Read(big, n, big.Length - n);
+            peer.Write(big, 0, big.Length);
+            Assert.True(comm.Ricevi());
+            Assert.Equal(table, comm.MsgRx.Take(242).ToArray());
             comm.ClosePort();
             listener.Stop();
         });
@@ -63,6 +77,11 @@ namespace CECommunicator.Tests
             Assert.False(centrale.SendCommand(25, 0));
             Assert.False(oApp.InTX);
             Assert.True(centrale.SendCommand(25, 0));
+
+            // A stored PIN shorter than four characters fails the PIN command and frees the link.
+            oApp.PassW = "12";
+            Assert.False(centrale.SendCommand(38, 0));
+            Assert.False(oApp.InTX);
             oApp.CComm.ClosePort();
             listener.Stop();
         });
