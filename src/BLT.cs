@@ -44,13 +44,11 @@ namespace CECommunicator
         private bool StartBluetooth()
         {
             // Try and connect.
-            bool yy = false;
             try
             {
                 // Creating a client here only checks that a Bluetooth stack is available; the
                 // instance is closed at once.
                 new BluetoothClient().Close();
-                yy = true;
             }
             catch (Exception ex)
             {
@@ -58,7 +56,7 @@ namespace CECommunicator
 
                 return false;
             }
-            return yy;
+            return true;
         }
 
         public void BluetoothXSelect(ListBox vv)

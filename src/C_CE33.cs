@@ -208,8 +208,8 @@ namespace CECommunicator
             SetAbilitaMessaggiVocaliCambioStato = false;
             SetInvioSmsSpvMancataSensori = false;
             SetInibizioneSirenaInParziale = false;
-            SetLivelloAntiAccecamento = (byte)0;
-            SetLingua = (byte)0;
+            SetLivelloAntiAccecamento = 0;
+            SetLingua = 0;
             SetTempoIngressoSec = 10;
             SetTempoUscitaSec = 10;
             SetTempoPreallarmeSec = 10;
@@ -218,9 +218,9 @@ namespace CECommunicator
             SetMinutiPermanenzaAr = 10;
             SetNumeroChiamateVoce = 2;
             SetNumeroRing = 1;
-            SetCodiceTxRadio = (ushort)0;
-            SetAssociazioneReleAux1 = (byte)5;
-            SetAssociazioneReleAux2 = (byte)8;
+            SetCodiceTxRadio = 0;
+            SetAssociazioneReleAux1 = 5;
+            SetAssociazioneReleAux2 = 8;
             IsOut1Nc = false;
             IsOut2Nc = false;
             NW_NoTeleAlarm = false;
@@ -1188,11 +1188,7 @@ namespace CECommunicator
 
             ini.Save(FileName);
 
-            String S;
-            S = (String)LocRM.GetString("String37");
-            String S1;
-            S1 = (String)LocRM.GetString("String38");
-            MessageBox.Show(S, S1, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(LocRM.GetString("String37"), LocRM.GetString("String38"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             return;
         }
@@ -1441,12 +1437,7 @@ namespace CECommunicator
             }
             
             //
-            string S;
-            S = (String)LocRM.GetString("String39");
-
-            String S1;
-            S1 = (String)LocRM.GetString("String40");
-            MessageBox.Show(S, S1, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(LocRM.GetString("String39"), LocRM.GetString("String40"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             return true;
         }
@@ -1658,12 +1649,7 @@ namespace CECommunicator
 
             fs.Close();
 
-            String S;
-            S =(String) LocRM.GetString("String39");
-
-            String S1;
-            S1 =(String)LocRM.GetString("String40");
-            MessageBox.Show(S, S1, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(LocRM.GetString("String39"), LocRM.GetString("String40"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             return true;
         }
@@ -2328,7 +2314,7 @@ namespace CECommunicator
             get
             {
                 // A key counts as present when any of its radio-code bytes is non-zero.
-                return (bool)((TInser1[2] + TInser1[3] + TInser1[4]) > 0);
+                return (TInser1[2] + TInser1[3] + TInser1[4]) > 0;
             }
         }
         //
@@ -2350,7 +2336,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TSensor1[0], 0);
+                return MyTools.IsBitSet(TSensor1[0], 0);
             }
             set
             {
@@ -2362,7 +2348,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TSensor1[0], 1);
+                return MyTools.IsBitSet(TSensor1[0], 1);
             }
             set
             {
@@ -2374,7 +2360,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TSensor1[0], 2);
+                return MyTools.IsBitSet(TSensor1[0], 2);
             }
             set
             {
@@ -2386,7 +2372,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TSensor1[0], 3);
+                return MyTools.IsBitSet(TSensor1[0], 3);
             }
             set
             {
@@ -2413,7 +2399,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TSensor1[0], 6);
+                return MyTools.IsBitSet(TSensor1[0], 6);
             }
             set
             {
@@ -2425,7 +2411,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TSensor1[0], 7);
+                return MyTools.IsBitSet(TSensor1[0], 7);
             }
             set
             {
@@ -2437,7 +2423,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TSensor1[1], 0);
+                return MyTools.IsBitSet(TSensor1[1], 0);
             }
             set
             {
@@ -2449,7 +2435,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TSensor1[1], 1);
+                return MyTools.IsBitSet(TSensor1[1], 1);
             }
             set
             {
@@ -2461,7 +2447,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TSensor1[1], 2);
+                return MyTools.IsBitSet(TSensor1[1], 2);
             }
             set
             {
@@ -2473,7 +2459,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TSensor1[1], 3);
+                return MyTools.IsBitSet(TSensor1[1], 3);
             }
             set
             {
@@ -2524,7 +2510,7 @@ namespace CECommunicator
             get
             {
                 // A sensor counts as enrolled when any radio-code byte is non-zero.
-                return (bool)((TSensor1[2] + TSensor1[3] + TSensor1[4]) > 0);
+                return (TSensor1[2] + TSensor1[3] + TSensor1[4]) > 0;
             }
         }
 
@@ -2557,7 +2543,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TModem1[0], 0);
+                return MyTools.IsBitSet(TModem1[0], 0);
             }
             set
             {
@@ -2569,7 +2555,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TModem1[0], 1);
+                return MyTools.IsBitSet(TModem1[0], 1);
             }
             set
             {
@@ -2581,7 +2567,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TModem1[0], 2);
+                return MyTools.IsBitSet(TModem1[0], 2);
             }
             set
             {
@@ -2593,7 +2579,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TModem1[0], 3);
+                return MyTools.IsBitSet(TModem1[0], 3);
             }
             set
             {
@@ -2605,7 +2591,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TModem1[0], 4);
+                return MyTools.IsBitSet(TModem1[0], 4);
             }
             set
             {
@@ -2617,7 +2603,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TModem1[0], 5);
+                return MyTools.IsBitSet(TModem1[0], 5);
             }
             set
             {
@@ -2629,7 +2615,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TModem1[0], 6);
+                return MyTools.IsBitSet(TModem1[0], 6);
             }
             set
             {
@@ -2641,7 +2627,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TModem1[1], 0);
+                return MyTools.IsBitSet(TModem1[1], 0);
             }
             set
             {
@@ -2653,7 +2639,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TModem1[1], 1);
+                return MyTools.IsBitSet(TModem1[1], 1);
             }
             set
             {
@@ -2665,7 +2651,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TModem1[1], 2);
+                return MyTools.IsBitSet(TModem1[1], 2);
             }
             set
             {
@@ -2697,7 +2683,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TCid1[0], 0);
+                return MyTools.IsBitSet(TCid1[0], 0);
             }
             set
             {
@@ -2709,7 +2695,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TCid1[0], 1);
+                return MyTools.IsBitSet(TCid1[0], 1);
             }
             set
             {
@@ -2721,7 +2707,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TCid1[0], 2);
+                return MyTools.IsBitSet(TCid1[0], 2);
             }
             set
             {
@@ -2733,7 +2719,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TCid1[0], 3);
+                return MyTools.IsBitSet(TCid1[0], 3);
             }
             set
             {
@@ -2745,7 +2731,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TCid1[0], 4);
+                return MyTools.IsBitSet(TCid1[0], 4);
             }
             set
             {
@@ -2757,7 +2743,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TCid1[0], 5);
+                return MyTools.IsBitSet(TCid1[0], 5);
             }
             set
             {
@@ -2769,7 +2755,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TCid1[0], 6);
+                return MyTools.IsBitSet(TCid1[0], 6);
             }
             set
             {
@@ -2781,7 +2767,7 @@ namespace CECommunicator
         {
             get
             {
-                return (bool)MyTools.IsBitSet(TCid1[0], 7);
+                return MyTools.IsBitSet(TCid1[0], 7);
             }
             set
             {

@@ -362,10 +362,10 @@ namespace CECommunicator
             cks = 2;           //02H      
             // The length byte goes through PutDato2 as well, so a length of 2, 3 or 16 is escaped
             // like data.
-            cks = (byte)(cks + (byte)PutDato2(MsgTxLen));     //scrive Len e aggiorna cks     
+            cks += PutDato2(MsgTxLen);     //scrive Len e aggiorna cks     
             for (i = 0; i < MsgTxLen; i++)
             {
-                cks += (byte)PutDato2(MsgTx[i]);   //scrive il messaggio e aggiorna cks
+                cks += PutDato2(MsgTx[i]);   //scrive il messaggio e aggiorna cks
             }
             // This makes the whole sum, STX included, come to 0 mod 256, which is the test Ricevi
             // applies. The checksum byte itself is written unescaped. For example, a running sum

@@ -85,7 +85,7 @@ namespace CECommunicator
             {
                 return peer.ReadByte();
             }
-            catch { };
+            catch { }
             return -1;
         }
 
@@ -125,7 +125,7 @@ namespace CECommunicator
             {
                 return serialPort.ReadByte();
             }
-            catch (TimeoutException) { };
+            catch (TimeoutException) { }
             return -1;
         }
 

@@ -51,7 +51,7 @@ namespace CECommunicator
             {
                 // Trailing blanks are dropped for display; SaveValori pads them back to the field
                 // length.
-                _Descr = value.TrimEnd(Array.Empty<char>());
+                _Descr = value.TrimEnd();
                 TDescr.Text = _Descr;
             }
         }
@@ -86,7 +86,7 @@ namespace CECommunicator
             get => _CodRadio;
             set
             {
-                _CodRadio = value.TrimEnd(Array.Empty<char>());
+                _CodRadio = value.TrimEnd();
                 TCodRadio.Text = _CodRadio;
             }
         }
@@ -108,7 +108,7 @@ namespace CECommunicator
             oApp.ToolTip1.SetToolTip(TDescr, LocRM.GetString("String84"));
             oApp.ToolTip1.SetToolTip(CBSMS,  LocRM.GetString("String85"));
             oApp.ToolTip1.SetToolTip(BTNElimina,  LocRM.GetString("String86"));
-            oApp.ToolTip1.SetToolTip(TCodRadio, LocRM.GetString("String87")); ;
+            oApp.ToolTip1.SetToolTip(TCodRadio, LocRM.GetString("String87"));
         }
 
         /// <summary>
@@ -167,11 +167,11 @@ namespace CECommunicator
             Bgw.CancelAsync();
             if (!Ricevuto)
             {
-                int num = (int) MessageBox.Show(LocRM.GetString("String43"), LocRM.GetString("String42"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(LocRM.GetString("String43"), LocRM.GetString("String42"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else if (!CComm.Ricevi())
             {
-                int num = (int)MessageBox.Show(LocRM.GetString("String43"), LocRM.GetString("String42"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(LocRM.GetString("String43"), LocRM.GetString("String42"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -182,11 +182,11 @@ namespace CECommunicator
                 // rejected.
                 if (centrale.SensCodiceRadio == "000000")
                 {
-                    int num = (int) MessageBox.Show("Codice radio non valido!", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Codice radio non valido!", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else if (centrale.SensCodiceRadio == "000001")
                 {
-                    int num = (int) MessageBox.Show("Codice radio già appreso in centrale!", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Codice radio già appreso in centrale!", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else if (CheckExistCodice(centrale.SensCodiceRadio))
                 {
@@ -198,7 +198,7 @@ namespace CECommunicator
                 }
                 else
                 {
-                    int num = (int) MessageBox.Show("Codice radio già appreso in questa sessione!", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Codice radio già appreso in questa sessione!", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
         }
@@ -223,7 +223,7 @@ namespace CECommunicator
             else if (oApp.DirConnect)
             {
                 // On send failure nothing is disabled, so there is nothing to restore.
-                if (!centrale.SendCommand((byte)29, 0))
+                if (!centrale.SendCommand(29, 0))
                 {
                     CComm.ComError();
                 }

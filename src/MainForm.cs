@@ -105,7 +105,7 @@ namespace CECommunicator
                     if (oApp.PassW.Length != 4)
                     {
                         SetStatoPausa();
-                        int num1 = (int) MessageBox.Show(LocRM.GetString("String51"), LocRM.GetString("String46"), MessageBoxButtons.OK);
+                        MessageBox.Show(LocRM.GetString("String51"), LocRM.GetString("String46"), MessageBoxButtons.OK);
                         Application.UseWaitCursor = false;
                         return false;
                     }
@@ -125,7 +125,7 @@ namespace CECommunicator
                 case 2:
                     if (listaComm.InError)
                     {
-                        int num2 = (int) MessageBox.Show(LocRM.GetString("String47"), LocRM.GetString("String46"), MessageBoxButtons.OK);
+                        MessageBox.Show(LocRM.GetString("String47"), LocRM.GetString("String46"), MessageBoxButtons.OK);
                         Application.UseWaitCursor = false;
                         return false;
                     }
@@ -217,7 +217,7 @@ namespace CECommunicator
             if (!CComm.Ricevi())
             {
                 SetStatoPausa();
-                int num1 = (int) MessageBox.Show(LocRM.GetString("String55"), LocRM.GetString("String46"), MessageBoxButtons.OK);
+                MessageBox.Show(LocRM.GetString("String55"), LocRM.GetString("String46"), MessageBoxButtons.OK);
                 Application.UseWaitCursor = false;
                 return false;
             }
@@ -226,11 +226,11 @@ namespace CECommunicator
                 SetStatoPausa();
                 if (CComm.MsgRx[1] == 1)
                 {
-                    int num2 = (int) MessageBox.Show(LocRM.GetString("String52"), LocRM.GetString("String46"), MessageBoxButtons.OK);
+                    MessageBox.Show(LocRM.GetString("String52"), LocRM.GetString("String46"), MessageBoxButtons.OK);
                 }
                 if (CComm.MsgRx[1] == 2)
                 {
-                    int num3 = (int) MessageBox.Show(LocRM.GetString("String135"), LocRM.GetString("String46"), MessageBoxButtons.OK);
+                    MessageBox.Show(LocRM.GetString("String135"), LocRM.GetString("String46"), MessageBoxButtons.OK);
                 }
                 Application.UseWaitCursor = false;
                 return false;
@@ -243,15 +243,15 @@ namespace CECommunicator
                 CComm.Invia();
                 Thread.Sleep(500);
                 SetStatoPausa();
-                int num4 = (int) MessageBox.Show(LocRM.GetString("String56"), LocRM.GetString("String46"), MessageBoxButtons.OK);
+                MessageBox.Show(LocRM.GetString("String56"), LocRM.GetString("String46"), MessageBoxButtons.OK);
                 Application.UseWaitCursor = false;
                 return false;
             }
             CEtipo = CComm.MsgRx[1];
-            if (CComm.MsgRxLen != 5 || CEtipo == (byte) 0)
+            if (CComm.MsgRxLen != 5 || CEtipo == 0)
             {
                 SetStatoPausa();
-                int num5 = (int) MessageBox.Show(LocRM.GetString("String52"), LocRM.GetString("String46"), MessageBoxButtons.OK);
+                MessageBox.Show(LocRM.GetString("String52"), LocRM.GetString("String46"), MessageBoxButtons.OK);
                 Application.UseWaitCursor = false;
                 return false;
             }

@@ -72,9 +72,8 @@ namespace CECommunicator
             get { return _Descr; }
             set
             {
-                // A null char array makes TrimEnd strip all trailing white space, removing the
-                // padding that SaveValori adds.
-                _Descr = value.TrimEnd((char[])null);
+                // Strips all trailing white space, removing the padding that SaveValori adds.
+                _Descr = value.TrimEnd();
                 TDescr.Text = _Descr;
             }
         }
@@ -107,7 +106,7 @@ namespace CECommunicator
             {
                 // Strips trailing white space; a code of "12" saved by SaveValori as "12    "
                 // shows as "12" again.
-                this._CodRadio = value.TrimEnd((char[])null);
+                this._CodRadio = value.TrimEnd();
                 TCodRadio.Text = _CodRadio;
             }
         }
@@ -262,7 +261,7 @@ namespace CECommunicator
         {
             // Any text in the code box counts as paired, so typing a code by hand also switches
             // the button to removal.
-            Appreso = (TCodRadio.Text != String.Empty) ? true : false;
+            Appreso = TCodRadio.Text != String.Empty;
         }
 
         /// <summary>

@@ -470,7 +470,7 @@ namespace CECommunicator
         {
             // Appreso follows the code box: any text counts as learned, an empty box as not
             // learned.
-            Appreso = (TCodRadio.Text != string.Empty) ? true : false;
+            Appreso = TCodRadio.Text != string.Empty;
         }
 
         private void RBParziale_CheckedChanged(object sender, EventArgs e)

@@ -94,8 +94,7 @@ namespace CECommunicator
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
                 if (e.KeyChar != 8)     // Backspace
-                    if (e.KeyChar != '.' || e.KeyChar == '.')
-                        e.Handled = true;
+                    e.Handled = true;
 
             }
         }
