@@ -123,7 +123,7 @@ namespace CECommunicator
             if (!InTX && !InTEstSensori)
             {
                 // Needs centrale to be assigned before the timer starts.
-                centrale.SendCommand(0x20, 0);
+                centrale.SendCommand((byte)C_CE33.TCmd.CmdBLTACK, 0);
             }
         }
     }

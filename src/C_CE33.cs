@@ -163,7 +163,7 @@ namespace CECommunicator
             // a connected panel.
             if (oApp.ConnectOffLine == true)
             {
-                tipo = 31; // solo zone cablate
+                tipo = Constants.CE33STD; // solo zone cablate
                 ver_h = 9;
                 ver_l = 99;
                 
@@ -184,11 +184,11 @@ namespace CECommunicator
             switch (tipo)
             {
                
-                case 31://CE33
+                case Constants.CE33STD://CE33
 
                     String M = "CE33   ";
                     Titolo = M + (oApp.ConnectOffLine ? "OFF LINE" : SubVer);
-                    TipoForm = 1;
+                    TipoForm = Constants.Form_CE33STD;
                     
                     break;
             }
@@ -424,9 +424,9 @@ namespace CECommunicator
 
             int D;
             // A command value with no case here sends nothing and still returns true.
-            switch (Command)
+            switch ((TCmd)Command)
             {
-                case 1:// richiesta apertura comunicazione CE22
+                case TCmd.CmdSTARTCOM:// richiesta apertura comunicazione CE22
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -442,7 +442,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 2:// richiesta chiusura comunicazione CE22
+                case TCmd.CmdCLOSECOM:// richiesta chiusura comunicazione CE22
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -455,7 +455,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 3:// lettura configurazione Centrale corrente
+                case TCmd.CmdRDCFGCENT:// lettura configurazione Centrale corrente
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -471,7 +471,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 4:// scrittura configurazione Centrale corrente (quando la centrale non è in memoria)
+                case TCmd.CmdWRCFGCENT:// scrittura configurazione Centrale corrente (quando la centrale non è in memoria)
                     {
                         // Each char of TCfg goes out as one byte after the command byte, which
                         // makes 216 + 1 = 217.
@@ -489,7 +489,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 5:// lettura configurazione Orologio corrente
+                case TCmd.CmdRDCFGOROL:// lettura configurazione Orologio corrente
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -503,7 +503,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 6:// scrittura configurazione Orologio corrente
+                case TCmd.CmdWRCFGOROL:// scrittura configurazione Orologio corrente
                     {
                         // The frame is the command followed by hour, minute, day, month and a
                         // two-digit year. The year is sent as an offset from 2000, so 2024 goes
@@ -526,7 +526,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 7:// lettura intestazione della Coda Eventi in memoria
+                case TCmd.CmdRDINTCODA:// lettura intestazione della Coda Eventi in memoria
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -543,7 +543,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 9:// cancellazione Coda Eventi in memoria
+                case TCmd.CmdERASECODA:// cancellazione Coda Eventi in memoria
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -556,7 +556,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 10:// lettura configurazione modem
+                case TCmd.CmdRDCFGMODEM:// lettura configurazione modem
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -571,7 +571,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 11:// scrittura configurazione modem
+                case TCmd.CmdWRCFGMODEM:// scrittura configurazione modem
                     {
                         // The frame is 8 numbers of 17 chars plus the command byte, which makes
                         // 137.
@@ -587,7 +587,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 13:// le 2 lettura della config a Btlder
+                case TCmd.CmdRDCFGZONA_BL:// le 2 lettura della config a Btlder
                     {
                         CComm.MsgTxLen = 2;
                         CComm.MsgTx[0] = Command;
@@ -604,15 +604,15 @@ namespace CECommunicator
                             // 0 echoes the command and byte 1 the block, so the data starts at
                             // index 2. Both the working copy and the s_ backup get the same bytes,
                             // so the backup always reflects what the panel last sent.
-                            Array.Copy(CComm.MsgRx, 2, TSensorTot, 30 * (8 * Param), CComm.MsgRxLen - 2);
-                            Array.Copy(CComm.MsgRx, 2, s_TSensorTot, 30 * (8 * Param), CComm.MsgRxLen - 2);
+                            Array.Copy(CComm.MsgRx, 2, TSensorTot, LENSENSORE * (8 * Param), CComm.MsgRxLen - 2);
+                            Array.Copy(CComm.MsgRx, 2, s_TSensorTot, LENSENSORE * (8 * Param), CComm.MsgRxLen - 2);
 
                         }
                         else goto FERR;
                         break;
                     }
 
-                case 14:// le 2 scrittura della config a Btlder
+                case TCmd.CmdWRCFGZONA_BL:// le 2 scrittura della config a Btlder
                     {
                         // The frame is the command, the block number and 8 sensors of 30 chars: 2
                         // + 240 = 242, which still fits in the byte length.
@@ -621,7 +621,7 @@ namespace CECommunicator
                         CComm.MsgTx[1] = Param;
                         // The source offset must match the one used when reading, so a written
                         // block lands on the same 8 sensors on the panel.
-                        ArrayCopy(TSensorTot, 30 * (8 * Param), CComm.MsgTx, 2, 240);
+                        ArrayCopy(TSensorTot, LENSENSORE * (8 * Param), CComm.MsgTx, 2, LENSENSORE * 8);
                         CComm.Invia();
                         if (CComm.Ricevi())
                         {
@@ -631,7 +631,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 15:// lettura eventi Coda eventi a Btlder
+                case TCmd.CmdRDEVNCODA_BL:// lettura eventi Coda eventi a Btlder
                     {
                         CComm.MsgTxLen = 2;
                         CComm.MsgTx[0] = Command;
@@ -651,7 +651,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 16:// lettura inseritori a Btlder
+                case TCmd.CmdRDCFGINS_BL:// lettura inseritori a Btlder
                     {
                         CComm.MsgTxLen = 2;
                         CComm.MsgTx[0] = Command;
@@ -671,7 +671,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 17:// scrittura inseritori a Btlder
+                case TCmd.CmdWRCFGINS_BL:// scrittura inseritori a Btlder
                     {
                         // The frame is 168 data chars plus the command and block bytes, which
                         // makes 170.
@@ -679,7 +679,7 @@ namespace CECommunicator
                         CComm.MsgTxLen = (byte)(D + 2);
                         CComm.MsgTx[0] = Command;
                         CComm.MsgTx[1] = Param;
-                        ArrayCopy(TInserTot, 21 * (8 * Param), CComm.MsgTx, 2, D);
+                        ArrayCopy(TInserTot, LENINSERIT * (8 * Param), CComm.MsgTx, 2, D);
                         CComm.Invia();
                         if (CComm.Ricevi())
                         {
@@ -689,7 +689,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 18:// lettura configurazione Cid1
+                case TCmd.CmdRDCFGCID1:// lettura configurazione Cid1
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -704,7 +704,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 19:// scrittura configurazione Cid1
+                case TCmd.CmdWRCFGCID1:// scrittura configurazione Cid1
                     {
                         CComm.MsgTxLen = (byte)(TCid1.Length + 1);
                         CComm.MsgTx[0] = Command;
@@ -719,7 +719,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 20:// lettura configurazione Cid2
+                case TCmd.CmdRDCFGCID2:// lettura configurazione Cid2
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -735,7 +735,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 21:// scrittura configurazione Cid2
+                case TCmd.CmdWRCFGCID2:// scrittura configurazione Cid2
                     {
                         CComm.MsgTxLen = (byte)(TCid2.Length +1);
                         CComm.MsgTx[0] = Command;
@@ -748,7 +748,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 22:// anche per CmdCLOSEMODEMCOM
+                case TCmd.CmdCLOSEMODEMCOM:
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -760,7 +760,7 @@ namespace CECommunicator
                         else goto FERR;
                         break;
                     }
-                case 23:// stop al test
+                case TCmd.CmdSTOPTEST:// stop al test
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -769,7 +769,7 @@ namespace CECommunicator
                         // true once sent.
                         break;
                     }
-                case 24:// test sensori
+                case TCmd.CmdTESTSENSORI:// test sensori
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -782,21 +782,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 25:// test sirene
-                    {
-                        CComm.MsgTxLen = 1;
-                        CComm.MsgTx[0] = Command;
-                        CComm.Invia();
-                        if (CComm.Ricevi())
-                        {
-                            if (CComm.MsgRx[0] != Command) goto FERR;
-                        }
-                        else goto FERR;
-                        break;
-                    }
-
-
-                case 27:// test modem
+                case TCmd.CmdTESTSIRENE:// test sirene
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -810,7 +796,7 @@ namespace CECommunicator
                     }
 
 
-                case 29:// apprendimento inseritori
+                case TCmd.CmdTESTGSM:// test modem
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -823,7 +809,21 @@ namespace CECommunicator
                         break;
                     }
 
-                case 30:// apprendimento radiocomandi
+
+                case TCmd.CmdAPPRINSER:// apprendimento inseritori
+                    {
+                        CComm.MsgTxLen = 1;
+                        CComm.MsgTx[0] = Command;
+                        CComm.Invia();
+                        if (CComm.Ricevi())
+                        {
+                            if (CComm.MsgRx[0] != Command) goto FERR;
+                        }
+                        else goto FERR;
+                        break;
+                    }
+
+                case TCmd.CmdAPPRRADIO:// apprendimento radiocomandi
                     {
                         CComm.MsgTxLen = 2;
                         CComm.MsgTx[0] = Command;
@@ -840,7 +840,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 31:// apprendimento periferiche bidirezionali
+                case TCmd.CmdAPPRBIDIR:// apprendimento periferiche bidirezionali
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -853,7 +853,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 32:// ack btdler
+                case TCmd.CmdBLTACK:// ack btdler
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -862,7 +862,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 33:// lettura stringa versione
+                case TCmd.CmdSTRVERSION:// lettura stringa versione
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -879,7 +879,7 @@ namespace CECommunicator
                     }
 
 
-                case 36:// lettura della prima parte Coda eventi //
+                case TCmd.CmdGetPrimaCodaEv:// lettura della prima parte Coda eventi //
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -899,7 +899,7 @@ namespace CECommunicator
                     }
 
 
-                case 37:// lettura delle successive parti Coda eventi //
+                case TCmd.CmdGetNextCodaEv:// lettura delle successive parti Coda eventi //
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -914,7 +914,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 38:// Nuova Password //
+                case TCmd.CmdWRPASSWORD:// Nuova Password //
                     {
                         CComm.MsgTxLen = 5;
                         CComm.MsgTx[0] = Command;
@@ -933,7 +933,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 42:// test sirene filo a richiesta
+                case TCmd.CmdTestSireneFilo:// test sirene filo a richiesta
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -946,7 +946,7 @@ namespace CECommunicator
                         break;
                     }
 
-                case 50:// Setta manutenzione centrale ON o OFF
+                case TCmd.CmdSetManutenzioneOn:// Setta manutenzione centrale ON o OFF
                     {
                         CComm.MsgTxLen = 1;
                         CComm.MsgTx[0] = Command;
@@ -2239,7 +2239,7 @@ namespace CECommunicator
         public char[] TInserTot = new char[336];
         public char[] s_TInserTot = new char[336];
         //Inseritore
-        public char[] TInser1 = new char[21];
+        public char[] TInser1 = new char[LENINSERIT];
 
 
         //
@@ -2319,8 +2319,6 @@ namespace CECommunicator
         }
         //
 
-        //Dimensione
-        public Byte LENSensore = 30;
         //Incollaggio di tutti i sensori
 
         //Sensor
@@ -2329,7 +2327,7 @@ namespace CECommunicator
 
         //
         //Sensori
-        public char[] TSensor1 = new char[30];
+        public char[] TSensor1 = new char[LENSENSORE];
         //Incollaggio di TSensor1
 
         public bool Attivo
@@ -2536,7 +2534,7 @@ namespace CECommunicator
         public char[] TModemTot = new char[136];
         public char[] s_TModemTot = new char[136];
         //Modem
-        public char[] TModem1 = new char[17];
+        public char[] TModem1 = new char[LENMODEM];
         //Incollaggio di TModemTot
 
         public bool AbilNumero
@@ -2676,8 +2674,8 @@ namespace CECommunicator
         //Dimensioni
         public const byte LENCID1 = 196;
         //Cid1
-        public char[] TCid1 = new char[196];
-        public char[] s_TCid1 = new char[196];
+        public char[] TCid1 = new char[LENCID1];
+        public char[] s_TCid1 = new char[LENCID1];
         //Incollaggio di TCid1
         public bool CidAbilContactId
         {

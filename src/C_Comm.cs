@@ -91,14 +91,13 @@ namespace CECommunicator
 
         public void ClosePort()
         {
-            // Type 1 is Bluetooth and type 2 is serial. Any other value closes nothing but still
-            // clears Connesso.
-            switch (oApp.TipoConnect)
+            // Any other connection type closes nothing but still clears Connesso.
+            switch ((C_oApp.TTConnect)oApp.TipoConnect)
             {
-                case 1:
+                case C_oApp.TTConnect.BLT:
                     Blt.BluetoothDisconnect();
                     break;
-                case 2:
+                case C_oApp.TTConnect.CAVO:
                     UART.ClosePort();
                     break;
             }
@@ -107,12 +106,12 @@ namespace CECommunicator
 
         public void ClearInBuffer()
         {
-            switch (oApp.TipoConnect)
+            switch ((C_oApp.TTConnect)oApp.TipoConnect)
             {
-                case 1:
+                case C_oApp.TTConnect.BLT:
                     Blt.ClearInBuffer();
                     break;
-                case 2:
+                case C_oApp.TTConnect.CAVO:
                     UART.ClearInBuffer();
                     break;
             }
@@ -120,11 +119,11 @@ namespace CECommunicator
 
         public int NByte()
         {
-            switch (oApp.TipoConnect)
+            switch ((C_oApp.TTConnect)oApp.TipoConnect)
             {
-                case 1:
+                case C_oApp.TTConnect.BLT:
                     return Blt.NByte;
-                case 2:
+                case C_oApp.TTConnect.CAVO:
                     return UART.NByte;
             }
             // An unknown connection type returns 1 here and in ReadByte and RiceviByte, not -1.
@@ -133,11 +132,11 @@ namespace CECommunicator
 
         public byte ReadByte()
         {
-            switch (oApp.TipoConnect)
+            switch ((C_oApp.TTConnect)oApp.TipoConnect)
             {
-                case 1:
+                case C_oApp.TTConnect.BLT:
                     return (byte)Blt.ReadByte();
-                case 2:
+                case C_oApp.TTConnect.CAVO:
                     return (byte)UART.ReadByte();
             }
             return 1;
@@ -145,12 +144,12 @@ namespace CECommunicator
 
         public void Send(byte[] ar, int vv)
         {
-            switch (oApp.TipoConnect)
+            switch ((C_oApp.TTConnect)oApp.TipoConnect)
             {
-                case 1:
+                case C_oApp.TTConnect.BLT:
                     Blt.Invia(ar, vv);
                     return;
-                case 2:
+                case C_oApp.TTConnect.CAVO:
                     UART.Invia(ar, vv);
                     return;
             }
@@ -158,11 +157,11 @@ namespace CECommunicator
 
         public int RiceviByte()
         {
-            switch (oApp.TipoConnect)
+            switch ((C_oApp.TTConnect)oApp.TipoConnect)
             {
-                case 1:
+                case C_oApp.TTConnect.BLT:
                     return Blt.ReadByte();
-                case 2:
+                case C_oApp.TTConnect.CAVO:
                     return UART.RiceviByte();
             }
             return 1;
@@ -185,7 +184,7 @@ namespace CECommunicator
             int i = 0;
 
             cks = 0;
-            st = 1;   // start
+            st = Constants.ST_WAITSTX;   // start
 
             dle = false;
 
@@ -202,18 +201,18 @@ namespace CECommunicator
                     cks += (byte)carcom;
                     switch (st)
                     {
-                        case 1:
-                            if (carcom == 2) // STX
+                        case Constants.ST_WAITSTX:
+                            if (carcom == Constants.STX) // STX
                             {
                                 // Restarts the sum at STX, so noise read before the frame does not
                                 // count.
-                                cks = 2;
+                                cks = Constants.STX;
                                 dle = false;
-                                st = 2;
+                                st = Constants.ST_RXLEN;
                             }
                             break;
-                        case 2:
-                            if ((carcom == 16) & (!dle))
+                        case Constants.ST_RXLEN:
+                            if ((carcom == Constants.DLE) & (!dle))
                             {
                                 dle = true;
                             }
@@ -221,26 +220,26 @@ namespace CECommunicator
                             {
                                 dle = false;
                                 // The length must fit MsgRx, from 1 to BUFFSIZEMSG. A zero or
-                                // oversized length sends the frame to state 6, which skips bytes
+                                // oversized length sends the frame to ST_WAITETX, which skips bytes
                                 // until an unescaped ETX.
                                 if ((carcom > BUFFSIZEMSG) || (carcom < 1))
                                 {
-                                    st = 6;
+                                    st = Constants.ST_WAITETX;
                                 }
                                 else
                                 {
                                     MsgRxLen = (byte)carcom;
                                     // Dim counts down the payload bytes. For example, length 3
                                     // means exactly three unescaped data bytes move the state to
-                                    // 4.
+                                    // ST_RXCKS.
                                     Dim = (byte)carcom;
                                     i = 0;
-                                    st = 3;
+                                    st = Constants.ST_RXBODYMSG;
                                 }
                             }
                             break;
-                        case 3:
-                            if ((carcom == 16) & (!dle))
+                        case Constants.ST_RXBODYMSG:
+                            if ((carcom == Constants.DLE) & (!dle))
                             {
                                 dle = true;
                             }
@@ -250,33 +249,33 @@ namespace CECommunicator
                                 MsgRx[i++] = (byte)carcom;
                                 if (--Dim == 0)
                                 {
-                                    st = 4;
+                                    st = Constants.ST_RXCKS;
                                 }
                             }
                             break;
-                        case 4:
+                        case Constants.ST_RXCKS:
                             // By now the checksum byte has been added. A valid frame sums to 0 mod
                             // 256 from STX through checksum, because the sender writes 256 minus
                             // the running sum.
                             if (cks == 0)
                             {
-                                st = 5;
+                                st = Constants.ST_RXETX;
                             }
                             else
                             {
-                                st = 6;
+                                st = Constants.ST_WAITETX;
                             }
                             break;
-                        case 5:
-                            // Any byte other than ETX still returns to state 1 without ACK, so the
+                        case Constants.ST_RXETX:
+                            // Any byte other than ETX still returns to ST_WAITSTX without ACK, so the
                             // frame is dropped and the search for the next STX starts again.
-                            if (carcom == 3)
+                            if (carcom == Constants.ETX)
                             {
                                 ACK = true;
                             }
-                            st = 1;
+                            st = Constants.ST_WAITSTX;
                             break;
-                        case 6:
+                        case Constants.ST_WAITETX:
                             // Skipping honours escapes, so an escaped 3 inside a bad frame is not
                             // taken as its ETX.
                             if (dle)
@@ -285,22 +284,22 @@ namespace CECommunicator
 
                             }
                             else
-                            { if (carcom == 16)
+                            { if (carcom == Constants.DLE)
                                 {
                                     dle = true;
                                 }
 
                                 else
                                 {
-                                    if (carcom == 3)
+                                    if (carcom == Constants.ETX)
                                     {
-                                        st = 1;
+                                        st = Constants.ST_WAITSTX;
                                     }
                                 }
                             }
                             break;
                         default:
-                            st = 1;
+                            st = Constants.ST_WAITSTX;
                             break;
                     }
                 }
@@ -333,10 +332,10 @@ namespace CECommunicator
         {
             byte rit = 0;
             //Se dato = 02H,03H o 10H invia 10H + dato
-            if ((dato == 2) || (dato == 3) || (dato == 16))
+            if ((dato == Constants.STX) || (dato == Constants.ETX) || (dato == Constants.DLE))
             {
-                Putc2(16);
-                rit = 16;
+                Putc2(Constants.DLE);
+                rit = Constants.DLE;
             }
             Putc2(dato);
             return (byte)(rit + dato);
@@ -357,9 +356,9 @@ namespace CECommunicator
             LungTx = 0;
             // An ETX goes out before STX, and the frame ends with a doubled ETX, around the frame
             // proper.
-            Putc2(3);
-            Putc2(2);         //STX      
-            cks = 2;           //02H      
+            Putc2(Constants.ETX);
+            Putc2(Constants.STX);         //STX      
+            cks = Constants.STX;           //02H      
             // The length byte goes through PutDato2 as well, so a length of 2, 3 or 16 is escaped
             // like data.
             cks += PutDato2(MsgTxLen);     //scrive Len e aggiorna cks     
@@ -371,8 +370,8 @@ namespace CECommunicator
             // applies. The checksum byte itself is written unescaped. For example, a running sum
             // of 0x37 gives 256 - 0x37 = 0xC9.
             Putc2((byte)(256 - cks));     //checksum
-            Putc2(3);                    //ETX
-            Putc2(3);
+            Putc2(Constants.ETX);                    //ETX
+            Putc2(Constants.ETX);
             Send(MsgTxTlc, LungTx);      //Invia         
         }
 

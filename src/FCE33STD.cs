@@ -55,12 +55,15 @@ namespace CECommunicator
         /// </summary>
         private void LeggiCentrale()
         {
-            bool ok = centrale.SendCommand(3, 0) && centrale.SendCommand(5, 0) && centrale.SendCommand(10, 0);
+            bool ok = centrale.SendCommand((byte)C_CE33.TCmd.CmdRDCFGCENT, 0)
+                && centrale.SendCommand((byte)C_CE33.TCmd.CmdRDCFGOROL, 0)
+                && centrale.SendCommand((byte)C_CE33.TCmd.CmdRDCFGMODEM, 0);
             for (byte blocco = 0; blocco < 7 && ok; blocco++)
-                ok = centrale.SendCommand(13, blocco);
+                ok = centrale.SendCommand((byte)C_CE33.TCmd.CmdRDCFGZONA_BL, blocco);
             for (byte blocco = 0; blocco < 2 && ok; blocco++)
-                ok = centrale.SendCommand(16, blocco);
-            ok = ok && centrale.SendCommand(18, 0) && centrale.SendCommand(20, 0);
+                ok = centrale.SendCommand((byte)C_CE33.TCmd.CmdRDCFGINS_BL, blocco);
+            ok = ok && centrale.SendCommand((byte)C_CE33.TCmd.CmdRDCFGCID1, 0)
+                && centrale.SendCommand((byte)C_CE33.TCmd.CmdRDCFGCID2, 0);
             if (!ok)
                 CComm.ComError();
             LoadValori();
@@ -69,15 +72,18 @@ namespace CECommunicator
         private void ScriviCentrale()
         {
             SaveValori();
-            bool ok = centrale.SendCommand(4, 0) && centrale.SendCommand(11, 0);
+            bool ok = centrale.SendCommand((byte)C_CE33.TCmd.CmdWRCFGCENT, 0)
+                && centrale.SendCommand((byte)C_CE33.TCmd.CmdWRCFGMODEM, 0);
             for (byte blocco = 0; blocco < 7 && ok; blocco++)
-                ok = centrale.SendCommand(14, blocco);
+                ok = centrale.SendCommand((byte)C_CE33.TCmd.CmdWRCFGZONA_BL, blocco);
             for (byte blocco = 0; blocco < 2 && ok; blocco++)
-                ok = centrale.SendCommand(17, blocco);
-            ok = ok && centrale.SendCommand(19, 0) && centrale.SendCommand(21, 0) && centrale.SendCommand(6, 0);
+                ok = centrale.SendCommand((byte)C_CE33.TCmd.CmdWRCFGINS_BL, blocco);
+            ok = ok && centrale.SendCommand((byte)C_CE33.TCmd.CmdWRCFGCID1, 0)
+                && centrale.SendCommand((byte)C_CE33.TCmd.CmdWRCFGCID2, 0)
+                && centrale.SendCommand((byte)C_CE33.TCmd.CmdWRCFGOROL, 0);
             // The PIN goes out only when the general page holds one of four characters.
             if (ok && oApp.PassW.Length == 4)
-                ok = centrale.SendCommand(38, 0);
+                ok = centrale.SendCommand((byte)C_CE33.TCmd.CmdWRPASSWORD, 0);
             if (ok)
                 MessageBox.Show("Configurazione scritta in centrale.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
@@ -289,7 +295,7 @@ namespace CECommunicator
         /// </summary>
         private void BtnAvviaTest_Click(object sender, EventArgs e)
         {
-            if (!centrale.SendCommand(24, 0))
+            if (!centrale.SendCommand((byte)C_CE33.TCmd.CmdTESTSENSORI, 0))
             {
                 CComm.ComError();
                 return;
@@ -321,7 +327,7 @@ namespace CECommunicator
         {
             while (oApp.InTEstSensori)
             {
-                if (CComm.Ricevi() && CComm.MsgRx[0] == 24)
+                if (CComm.Ricevi() && CComm.MsgRx[0] == (byte)C_CE33.TCmd.CmdTESTSENSORI)
                 {
                     int slot = CComm.MsgRx[1];
                     bool trovato = (CComm.MsgRx[2] == 1);
@@ -338,7 +344,7 @@ namespace CECommunicator
         private void FermaTest()
         {
             oApp.InTEstSensori = false;
-            centrale.SendCommand(23, 0);
+            centrale.SendCommand((byte)C_CE33.TCmd.CmdSTOPTEST, 0);
             // The worker stops when its read times out; until then nothing else may read the link.
             Enabled = false;
             while (BgwTest.IsBusy)
@@ -351,9 +357,9 @@ namespace CECommunicator
             BtnFermaTest.Enabled = false;
         }
 
-        private void Prova(byte comando)
+        private void Prova(C_CE33.TCmd comando)
         {
-            if (centrale.SendCommand(comando, 0))
+            if (centrale.SendCommand((byte)comando, 0))
                 MessageBox.Show("Test eseguito.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
                 CComm.ComError();
@@ -366,7 +372,7 @@ namespace CECommunicator
             oApp.TmrAck.Stop();
             if (CComm.Connesso)
             {
-                centrale.SendCommand(2, 0);
+                centrale.SendCommand((byte)C_CE33.TCmd.CmdCLOSECOM, 0);
                 CComm.ClosePort();
             }
             // Showing a start window that is to close makes it close itself while Mono is still
@@ -439,9 +445,9 @@ namespace CECommunicator
             BtnAvviaTest = NuovoPulsante(FLComandiTest, "BtnAvviaTest", "Avvia test sensori", BtnAvviaTest_Click, true);
             BtnFermaTest = NuovoPulsante(FLComandiTest, "BtnFermaTest", "Ferma test sensori", BtnFermaTest_Click, true);
             BtnFermaTest.Enabled = false;
-            NuovoPulsante(FLComandiTest, "BtnTestSirene", "Test sirene", (s, e) => Prova(25), true);
-            NuovoPulsante(FLComandiTest, "BtnTestSireneFilo", "Test sirene filo", (s, e) => Prova(42), true);
-            NuovoPulsante(FLComandiTest, "BtnTestModem", "Test modem", (s, e) => Prova(27), true);
+            NuovoPulsante(FLComandiTest, "BtnTestSirene", "Test sirene", (s, e) => Prova(C_CE33.TCmd.CmdTESTSIRENE), true);
+            NuovoPulsante(FLComandiTest, "BtnTestSireneFilo", "Test sirene filo", (s, e) => Prova(C_CE33.TCmd.CmdTestSireneFilo), true);
+            NuovoPulsante(FLComandiTest, "BtnTestModem", "Test modem", (s, e) => Prova(C_CE33.TCmd.CmdTESTGSM), true);
 
             ClientSize = new Size(980, 660);
             Controls.Add(Pagine);

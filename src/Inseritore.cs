@@ -142,7 +142,7 @@ namespace CECommunicator
                         Ricevuto = false;
                         return;
                     }
-                    if (num == 6)
+                    if (num == Constants.ACK)
                     {
                         TempoAttesa = false;
                         Ricevuto = true;
@@ -190,9 +190,9 @@ namespace CECommunicator
                 }
                 else if (CheckExistCodice(centrale.SensCodiceRadio))
                 {
-                    // Each row has a slot of LENSensore bytes in TSensorTot; row 1 starts at
-                    // offset 0, row 3 at 2 × LENSensore.
-                    Array.Copy(centrale.TSensor1, 0, centrale.TSensorTot, centrale.LENSensore * (_numero - 1), CComm.MsgRxLen - 1);
+                    // Each row has a slot of LENSENSORE bytes in TSensorTot; row 1 starts at
+                    // offset 0, row 3 at 2 × LENSENSORE.
+                    Array.Copy(centrale.TSensor1, 0, centrale.TSensorTot, C_CE33.LENSENSORE * (_numero - 1), CComm.MsgRxLen - 1);
                     CodRadio = centrale.SensCodiceRadio;
                     Appreso = true;
                 }
@@ -223,7 +223,7 @@ namespace CECommunicator
             else if (oApp.DirConnect)
             {
                 // On send failure nothing is disabled, so there is nothing to restore.
-                if (!centrale.SendCommand(29, 0))
+                if (!centrale.SendCommand((byte)C_CE33.TCmd.CmdAPPRINSER, 0))
                 {
                     CComm.ComError();
                 }

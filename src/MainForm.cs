@@ -37,8 +37,8 @@ namespace CECommunicator
         {
             InitializeComponent();
             listaCentrali.Top = listaComm.Top;
-            // Bluetooth (1) is the default, matching RBBLT being checked in the designer.
-            oApp.TipoConnect = 1;
+            // Bluetooth is the default, matching RBBLT being checked in the designer.
+            oApp.TipoConnect = (int)C_oApp.TTConnect.BLT;
             oApp.MForm = this;
             CComm.oApp = oApp;
             oApp.CComm = CComm;
@@ -88,15 +88,15 @@ namespace CECommunicator
             // previous PIN.
             oApp.PassW = "";
             oApp.sPassW = "";
-            switch (oApp.TipoConnect)
+            switch ((C_oApp.TTConnect)oApp.TipoConnect)
             {
-                case 0:
+                case C_oApp.TTConnect.NONE:
                     Refresh();
                     TimerCom.Interval = 50;
                     TimerCom.Start();
                     BtnConnect.Enabled = true;
                     return true;
-                case 1:
+                case C_oApp.TTConnect.BLT:
                     Application.UseWaitCursor = false;
                     new Login(oApp).ShowDialog();
                     Application.UseWaitCursor = true;
@@ -122,7 +122,7 @@ namespace CECommunicator
                     }
                     Application.UseWaitCursor = false;
                     return false;
-                case 2:
+                case C_oApp.TTConnect.CAVO:
                     if (listaComm.InError)
                     {
                         MessageBox.Show(LocRM.GetString("String47"), LocRM.GetString("String46"), MessageBoxButtons.OK);
@@ -197,10 +197,10 @@ namespace CECommunicator
         private bool AskTipoCentrale()
         {
             PBConnect.Visible = true;
-            if (oApp.TipoConnect == 1)
+            if (oApp.TipoConnect == (int)C_oApp.TTConnect.BLT)
             {
                 CComm.MsgTxLen = 5;
-                CComm.MsgTx[0] = 34;
+                CComm.MsgTx[0] = (byte)C_CE33.TCmd.CmdSTARTCOMBLT;
                 // Each PIN character is sent as its own code, so the PIN must be exactly 4
                 // characters, as checked in Connetti.
                 CComm.MsgTx[1] = (byte) Convert.ToChar(oApp.PassW.Substring(0, 1));
@@ -211,7 +211,7 @@ namespace CECommunicator
             else
             {
                 CComm.MsgTxLen = 1;
-                CComm.MsgTx[0] = 1;
+                CComm.MsgTx[0] = (byte)C_CE33.TCmd.CmdSTARTCOM;
             }
             CComm.Invia();
             if (!CComm.Ricevi())
@@ -239,7 +239,7 @@ namespace CECommunicator
             {
                 Thread.Sleep(500);
                 CComm.MsgTxLen = 1;
-                CComm.MsgTx[0] = 2;
+                CComm.MsgTx[0] = (byte)C_CE33.TCmd.CmdCLOSECOM;
                 CComm.Invia();
                 Thread.Sleep(500);
                 SetStatoPausa();
@@ -283,26 +283,25 @@ namespace CECommunicator
 
         /// <summary>
         /// Wired to CheckedChanged on all four buttons, so it also runs for the button being
-        /// unchecked; only the checked one sets state. Codes: 0 offline, 1 Bluetooth, 2 serial, 3
-        /// modem.
+        /// unchecked; only the checked one sets state.
         /// </summary>
         private void RBConnessione_Click(object sender, EventArgs e)
         {
             if (RBBLT.Checked)
             {
-                oApp.TipoConnect = 1;
+                oApp.TipoConnect = (int)C_oApp.TTConnect.BLT;
                 listaComm.Visible = false;
                 listaCentrali.Visible = false;
             }
             if (RB232.Checked)
             {
-                oApp.TipoConnect = 2;
+                oApp.TipoConnect = (int)C_oApp.TTConnect.CAVO;
                 listaComm.Visible = true;
                 listaCentrali.Visible = false;
             }
             if (RBModem.Checked)
             {
-                oApp.TipoConnect = 3;
+                oApp.TipoConnect = (int)C_oApp.TTConnect.MODEM;
                 listaComm.Visible = false;
                 listaCentrali.Visible = false;
             }
@@ -310,7 +309,7 @@ namespace CECommunicator
             {
                 return;
             }
-            oApp.TipoConnect = 0;
+            oApp.TipoConnect = (int)C_oApp.TTConnect.NONE;
             listaComm.Visible = false;
             listaCentrali.Visible = true;
         }

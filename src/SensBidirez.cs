@@ -131,7 +131,7 @@ namespace CECommunicator
                         Ricevuto = false;
                         return;
                     }
-                    else if (res == 6)        // Risposta POSITIVA
+                    else if (res == Constants.ACK)        // Risposta POSITIVA
                     {
                         TempoAttesa = false;
                         Ricevuto = true;
@@ -177,9 +177,9 @@ namespace CECommunicator
             }
             if (CheckExistCodice(centrale.SensCodiceRadio))
             {               
-                // Rows map to slot 34 + Numero - 1, so row 1 lands at byte LENSensore * 34 and row
-                // 16 at LENSensore * 49.
-                Array.Copy(centrale.TSensor1, 0, centrale.TSensorTot, centrale.LENSensore * (34 + _numero - 1), CComm.MsgRxLen - 1);// Copia in posizione corretta 
+                // Rows map to slot 34 + Numero - 1, so row 1 lands at byte LENSENSORE * 34 and row
+                // 16 at LENSENSORE * 49.
+                Array.Copy(centrale.TSensor1, 0, centrale.TSensorTot, C_CE33.LENSENSORE * (34 + _numero - 1), CComm.MsgRxLen - 1);// Copia in posizione corretta 
                 CodRadio = centrale.SensCodiceRadio;
                 Appreso = true;
             }
@@ -212,7 +212,7 @@ namespace CECommunicator
                 // Pairing needs a direct link to the unit; without it the click does nothing.
                 if (!oApp.DirConnect)
                     return;
-                if (centrale.SendCommand(31, 0) == false)   // BIDire
+                if (centrale.SendCommand((byte)C_CE33.TCmd.CmdAPPRBIDIR, 0) == false)   // BIDire
                 {
                     CComm.ComError();
                     return;

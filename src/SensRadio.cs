@@ -248,7 +248,7 @@ namespace CECommunicator
                         return;
                     }
                     //AVVENUTA RICEZIONE DELLA RISPOSTA
-                    if (res == 0x06)
+                    if (res == Constants.ACK)
                     {
                         TempoAttesa = false;
                         Ricevuto = true;
@@ -303,9 +303,9 @@ namespace CECommunicator
             // may be stored here.
             if (CheckExistCodice(centrale.SensCodiceRadio))
             {
-                // The slot's record sits at LENSensore * (slot number - 1) in the sensor table.
-                // Slot 1 starts at 0, and with LENSensore = 20 slot 3 starts at 40.
-                Array.Copy(centrale.TSensor1, 0, centrale.TSensorTot, (centrale.LENSensore * (_numero - 1)), (CComm.MsgRxLen - 1));
+                // The slot's record sits at LENSENSORE * (slot number - 1) in the sensor table.
+                // Slot 1 starts at 0 and slot 3 at 2 × LENSENSORE.
+                Array.Copy(centrale.TSensor1, 0, centrale.TSensorTot, (C_CE33.LENSENSORE * (_numero - 1)), (CComm.MsgRxLen - 1));
                 // Setting the code text raises TextChanged, which already sets Appreso from
                 // whether the text is empty.
                 CodRadio = centrale.SensCodiceRadio;
@@ -361,7 +361,7 @@ namespace CECommunicator
                     }
                     // Command 30 starts learning on the unit with the chosen type. On failure the
                     // panel stays enabled and no wait begins.
-                    if (!centrale.SendCommand(30, (Byte)oApp.sTipoAppr))
+                    if (!centrale.SendCommand((byte)C_CE33.TCmd.CmdAPPRRADIO, (Byte)oApp.sTipoAppr))
                     {
                         CComm.ComError();
                         return;

@@ -22,7 +22,7 @@ namespace CECommunicator.Tests
         public void FrameGoesOutEscapedAndComesBackWhole() => Run(ui =>
         {
             TcpListener listener = Device();
-            var oApp = new C_oApp { TipoConnect = 1 };
+            var oApp = new C_oApp { TipoConnect = (int)C_oApp.TTConnect.BLT };
             var comm = new C_Comm { oApp = oApp };
             Assert.True(comm.OpenPort());
             NetworkStream peer = listener.AcceptTcpClient().GetStream();
@@ -66,7 +66,7 @@ namespace CECommunicator.Tests
         public void ReplyThatDoesNotEchoTheCommandFails() => Run(ui =>
         {
             TcpListener listener = Device();
-            var oApp = new C_oApp { TipoConnect = 1 };
+            var oApp = new C_oApp { TipoConnect = (int)C_oApp.TTConnect.BLT };
             oApp.CComm = new C_Comm { oApp = oApp };
             var centrale = new C_CE33(oApp);
             Assert.True(oApp.CComm.OpenPort());
@@ -74,13 +74,13 @@ namespace CECommunicator.Tests
 
             // The panel answers 26 to 25 (checksum 256 - 2 - 1 - 26), then 25 to the next 25.
             peer.Write(new byte[] { 2, 1, 26, 227, 3, 2, 1, 25, 228, 3 }, 0, 10);
-            Assert.False(centrale.SendCommand(25, 0));
+            Assert.False(centrale.SendCommand((byte)C_CE33.TCmd.CmdTESTSIRENE, 0));
             Assert.False(oApp.InTX);
-            Assert.True(centrale.SendCommand(25, 0));
+            Assert.True(centrale.SendCommand((byte)C_CE33.TCmd.CmdTESTSIRENE, 0));
 
             // A stored PIN shorter than four characters fails the PIN command and frees the link.
             oApp.PassW = "12";
-            Assert.False(centrale.SendCommand(38, 0));
+            Assert.False(centrale.SendCommand((byte)C_CE33.TCmd.CmdWRPASSWORD, 0));
             Assert.False(oApp.InTX);
             oApp.CComm.ClosePort();
             listener.Stop();
