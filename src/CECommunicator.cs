@@ -53,7 +53,7 @@ namespace CECommunicator
     {
         public enum TTConnect { NONE, BLT, CAVO, MODEM };
         public bool InTX = false;
-        public bool InTEstSensori = false;
+        public bool InTestSensori = false;
         public bool DirConnect = false;
         public bool NoConnect = false;
         public bool ConnectOffLine = false;
@@ -120,7 +120,7 @@ namespace CECommunicator
                 return;
             // Skipped while another transmission or the sensor test is running, so the command
             // does not interleave with their traffic.
-            if (!InTX && !InTEstSensori)
+            if (!InTX && !InTestSensori)
             {
                 // Needs centrale to be assigned before the timer starts.
                 centrale.SendCommand((byte)C_CE33.TCmd.CmdBLTACK, 0);

@@ -121,36 +121,36 @@ namespace CECommunicator
         //
         // ******Metodi pubblici
 
-        public void GetInseritoreN(int ll)
+        public void SetInseritoreN(int ll)
         {
-            // The names run backwards from what they suggest. GetInseritoreN writes the single
-            // working record TInser1 back into slot ll of TInserTot, and SetInseritoreN loads slot
-            // ll into TInser1. To edit one arming key, call SetInseritoreN(n), change the
-            // properties, then call GetInseritoreN(n). Slot 3 starts at 21 * 3 = 63.
+            // SetInseritoreN writes the single working record TInser1 back into slot ll of
+            // TInserTot, and GetInseritoreN loads slot ll into TInser1. To edit one arming key,
+            // call GetInseritoreN(n), change the properties, then call SetInseritoreN(n). Slot 3
+            // starts at 21 * 3 = 63.
             Array.Copy(TInser1, 0, TInserTot, LENINSERIT * ll, LENINSERIT);
         }
-        public void SetInseritoreN(int ll)
+        public void GetInseritoreN(int ll)
         {
             Array.Copy(TInserTot, LENINSERIT * ll, TInser1, 0, LENINSERIT);
         }
-        public void GetSensoriN(int ll)
+        public void SetSensoriN(int ll)
         {
             // The sensor slots are laid out as follows: 0-29 are radio sensors, 30-33 are wired
             // zones and 34-49 are bidirectional devices. Slot 34 starts at 30 * 34 = 1020. The
             // same load, edit and store pattern as for arming keys applies.
             Array.Copy(TSensor1, 0, TSensorTot, LENSENSORE * ll, LENSENSORE);
         }
-        public void SetSensoriN(int ll)
+        public void GetSensoriN(int ll)
         {
             Array.Copy(TSensorTot, LENSENSORE * ll, TSensor1, 0, LENSENSORE);
         }
-        public void GetModemN(int ll)
+        public void SetModemN(int ll)
         {
             // The 8 dialer numbers take 17 chars each in TModemTot, so number 8 (index 7) starts
             // at 119.
             Array.Copy(TModem1, 0, TModemTot, LENMODEM * ll, LENMODEM);
         }
-        public void SetModemN(int ll)
+        public void GetModemN(int ll)
         {
             Array.Copy(TModemTot, LENMODEM * ll, TModem1, 0, LENMODEM);
         }
@@ -229,27 +229,27 @@ namespace CECommunicator
             //Inseritori
             for (int i = 1; i <= 16; i++)
             {
-                SetInseritoreN(i - 1);
+                GetInseritoreN(i - 1);
                 Array.Clear(TInser1, 0, TInser1.Length);
                 DescrInseritore = "Inseritore " + i.ToString() + "      ";
                 AbilTxSegnalazioni = false;
-                GetInseritoreN(i - 1);
+                SetInseritoreN(i - 1);
             }
           
             //bidirezionali
             for (int i = 1; i <= 16; i++)
             {
                 // The bidirectional devices occupy slots 34 to 49.
-                SetSensoriN(34 + i - 1);
+                GetSensoriN(34 + i - 1);
                 Array.Clear(TSensor1, 0, TSensor1.Length);
                 DescrSensore = "Per.Bidirez." + i.ToString() + "             ";
-                GetSensoriN(34 + i - 1);
+                SetSensoriN(34 + i - 1);
             }
             //zone cablate
             for (int i = 1; i <= 4; i++)
             {
                 // The wired zones occupy slots 30 to 33.
-                SetSensoriN(30 + i - 1);
+                GetSensoriN(30 + i - 1);
                 Array.Clear(TSensor1, 0, TSensor1.Length);
                 DescrSensore = "Zona Filo " + i.ToString() + "                ";
                 Chime = false;
@@ -257,13 +257,13 @@ namespace CECommunicator
                 Attivo = true;
                 Ritardato = false;
                 TipoSensore = 1;
-                GetSensoriN(30 + i - 1);
+                SetSensoriN(30 + i - 1);
             }
             //radio
             for (int i = 1; i <= 30; i++)
             {
                 // The radio sensors occupy slots 0 to 29.
-                SetSensoriN(i - 1);
+                GetSensoriN(i - 1);
                 Array.Clear(TSensor1, 0, TSensor1.Length);
                 DescrSensore = "Sens.radio" + i.ToString() + "                ";
                 Chime = false;
@@ -273,7 +273,7 @@ namespace CECommunicator
                 Attivo = true;
                 Ritardato = false;
                 TipoSensore = 1;
-                GetSensoriN(i - 1);
+                SetSensoriN(i - 1);
             }
             //Codice Combinatore
             SetCodiceCombinatore = "0000";
@@ -283,7 +283,7 @@ namespace CECommunicator
             //Modem
             for (int i = 1; i <= 8; i++)
             {
-                SetModemN(i - 1);
+                GetModemN(i - 1);
                 Array.Clear(TModem1, 0, TModem1.Length);
                 AbilNumero = false;
                 NumTelefono = "               ";
@@ -296,7 +296,7 @@ namespace CECommunicator
                 AbilChiamataDirettaAllarme = true;
                 AbilChiamataDirettaPanico = true;
                 AbilChiamataDirettaTeleAlr = true;
-                GetModemN(i - 1);
+                SetModemN(i - 1);
             }
 
             //SIM
@@ -1048,7 +1048,7 @@ namespace CECommunicator
             // leaves the last slot of each table in the working record afterwards.
             for (int N = 1; N <= 16; N++)
             {
-                this.SetInseritoreN(N - 1);
+                this.GetInseritoreN(N - 1);
                 _sectName = "INSERITORE" + N.ToString();
                 _section = ini.Sections.Add(_sectName);
                 _section.Keys.Add("DescrInseritore", DescrInseritore);
@@ -1059,7 +1059,7 @@ namespace CECommunicator
             //Salvataggio sensori
             for (int N = 1; N <= 16; N++)
             {
-              this.SetSensoriN(34 + N - 1);
+              this.GetSensoriN(34 + N - 1);
               _sectName = "BIDIREZIONALE" + N.ToString();
               _section = ini.Sections.Add(_sectName);
               _section.Keys.Add("DescrSensore",DescrSensore);
@@ -1067,7 +1067,7 @@ namespace CECommunicator
             }
             for (int N = 1; N <= 4; N++)
             {
-                this.SetSensoriN(30 + N - 1);
+                this.GetSensoriN(30 + N - 1);
                 _sectName = "FILO" + N.ToString();
                 _section = ini.Sections.Add(_sectName);
                 _section.Keys.Add("DescrSensore", DescrSensore);
@@ -1083,7 +1083,7 @@ namespace CECommunicator
             }
             for (int N = 1; N <= 30; N++)
             {
-                this.SetSensoriN(N - 1);
+                this.GetSensoriN(N - 1);
                 _sectName = "RADIO" + N.ToString();
                 _section = ini.Sections.Add(_sectName);
                 _section.Keys.Add("DescrSensore", DescrSensore);
@@ -1104,7 +1104,7 @@ namespace CECommunicator
             //Salvataggio modem
             for (int N = 1; N <= 8; N++)
             {
-                this.SetModemN(N - 1);
+                this.GetModemN(N - 1);
                 _sectName = "MODEM" + N.ToString();
                 _section = ini.Sections.Add(_sectName);
                 _section.Keys.Add("AbilNumero", AbilNumero.ToString());
@@ -1275,30 +1275,30 @@ namespace CECommunicator
             //Lettura INSERITORI
             for (int N = 1; N <= 16; N++)
             {
-                this.SetInseritoreN(N - 1);
+                this.GetInseritoreN(N - 1);
                 _sectName = "INSERITORE" + N.ToString();
                 _section = ini.Sections[_sectName];
                 this.DescrInseritore = _section.Keys["DescrInseritore"].Value;
                 this.AbilTxSegnalazioni = Convert.ToBoolean(_section.Keys["AbilTxSegnalazioni"].Value);
                 this.InsCodiceRadio = _section.Keys["InsCodiceRadio"].Value;
-                this.GetInseritoreN(N - 1);
+                this.SetInseritoreN(N - 1);
             }
             //
             //Lettura BIDIREZIONALE
             for (int N = 1; N <= 16; N++)
             {
-                this.SetSensoriN(34 + N - 1);
+                this.GetSensoriN(34 + N - 1);
                 _sectName = "BIDIREZIONALE" + N.ToString();
                 _section = ini.Sections[_sectName];
                 this.DescrSensore = _section.Keys["DescrSensore"].Value;
                 this.SensCodiceRadio = _section.Keys["SensCodiceRadio"].Value;
-                this.GetSensoriN(34 + N - 1);
+                this.SetSensoriN(34 + N - 1);
             }
             //
             //Lettura FILO
             for (int N = 1; N <= 4; N++)
             {
-                this.SetSensoriN(30 + N - 1);
+                this.GetSensoriN(30 + N - 1);
                 _sectName = "FILO" + N.ToString();
                 _section = ini.Sections[_sectName];
                 this.DescrSensore = _section.Keys["DescrSensore"].Value;
@@ -1322,13 +1322,13 @@ namespace CECommunicator
                     //vuoto
                 }
 
-                this.GetSensoriN(30 + N - 1);
+                this.SetSensoriN(30 + N - 1);
             }
             //
             //Lettura RADIO
             for (int N = 1; N <= 30; N++)
             {
-                this.SetSensoriN(N - 1);
+                this.GetSensoriN(N - 1);
                 _sectName = "RADIO" + N.ToString();
                 _section = ini.Sections[_sectName];
                 this.DescrSensore = _section.Keys["DescrSensore"].Value;
@@ -1352,13 +1352,13 @@ namespace CECommunicator
                     //vuoto
                 }
                
-                this.GetSensoriN(N - 1);
+                this.SetSensoriN(N - 1);
             }
             //
             //Lettura MODEM
             for (int N = 1; N <= 8; N++)
             {
-                this.SetModemN(N - 1);
+                this.GetModemN(N - 1);
                 _sectName = "MODEM" + N.ToString();
                 _section = ini.Sections[_sectName];
                 this.AbilNumero = Convert.ToBoolean(_section.Keys["AbilNumero"].Value);
@@ -1372,7 +1372,7 @@ namespace CECommunicator
                 this.AbilChiamataDirettaAllarme = Convert.ToBoolean(_section.Keys["AbilChiamataDirettaAllarme"].Value);
                 this.AbilChiamataDirettaPanico = Convert.ToBoolean(_section.Keys["AbilChiamataDirettaPanico"].Value);
                 this.AbilChiamataDirettaTeleAlr = Convert.ToBoolean(_section.Keys["AbilChiamataDirettaTeleAlr"].Value);
-                this.GetModemN(N - 1);
+                this.SetModemN(N - 1);
             }
             //
             //Lettura SIM
@@ -1550,7 +1550,7 @@ namespace CECommunicator
             {
                 fs.Read(bb, 0, 40);
 
-                SetSensoriN(N-1);
+                GetSensoriN(N-1);
                 this.Attivo = Convert.ToBoolean(bb[0]);
                 this.Ritardato = Convert.ToBoolean(bb[1]);
                 this.Chime = Convert.ToBoolean(bb[2]);
@@ -1564,7 +1564,7 @@ namespace CECommunicator
                 this.SetAvvisiVocaliPerTecnologicoOEsterno = Convert.ToBoolean(bb[10]);
                 this.DescrSensore = ArrayToStringLen(bb, 12, bb[11]);
                 this.SensCodiceRadio = String.Format("{0:X2}{1:X2}{2:X2}", Convert.ToInt32(bb[37]), Convert.ToInt32(bb[38]), Convert.ToInt32(bb[39]));
-                GetSensoriN(N-1);
+                SetSensoriN(N-1);
             }
             //
             //tabella tmpInse[C_INSERITORI] (16 inseritori)
@@ -1572,18 +1572,18 @@ namespace CECommunicator
             {
                 fs.Read(bb, 0, 21);
 
-                SetInseritoreN(N -1);
+                GetInseritoreN(N -1);
                 this.DescrInseritore = ArrayToStringLen(bb, 1, bb[0]);
                 this.AbilTxSegnalazioni = Convert.ToBoolean(bb[17]);
                 this.InsCodiceRadio = String.Format("{0:X2}{1:X2}{2:X2}", Convert.ToInt32(bb[18]), Convert.ToInt32(bb[19]), Convert.ToInt32(bb[20]));
-                GetInseritoreN(N -1);
+                SetInseritoreN(N -1);
             }
             //
             //tabella tmpU_Numer[DIM_BACK_TELEFONI_CEN] (8 telefoni)
             for (int N = 1; N <= 8; N++)
             {
                 fs.Read(bb, 0, 26);
-                SetModemN(N-1);
+                GetModemN(N-1);
                 this.AbilNumero = Convert.ToBoolean(bb[0]);
                 this.AbilTxAllarmi = Convert.ToBoolean(bb[1]);
                 this.AbilTxStatoIns = Convert.ToBoolean(bb[2]);
@@ -1595,7 +1595,7 @@ namespace CECommunicator
                 this.AbilChiamataDirettaPanico = Convert.ToBoolean(bb[8]);
                 this.AbilChiamataDirettaTeleAlr = Convert.ToBoolean(bb[9]);
                 this.NumTelefono = ArrayToStringLen(bb, 11,bb[10]);
-                GetModemN(N-1);
+                SetModemN(N-1);
             }
             // This 79-byte block holds the CID flags, the life-test timing and the receiver and
             // account strings, each with a length prefix.

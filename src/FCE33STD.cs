@@ -99,7 +99,7 @@ namespace CECommunicator
             for (int i = 0; i < 30; i++)
             {
                 SensRadio r = sensRadio[i];
-                centrale.SetSensoriN(i);
+                centrale.GetSensoriN(i);
                 r.CodRadio = centrale.SensCodiceRadio;
                 r.Descr = centrale.DescrSensore;
                 r.Allert = centrale.Chime;
@@ -122,7 +122,7 @@ namespace CECommunicator
             for (int i = 0; i < 4; i++)
             {
                 SensFilo r = sensFilo[i];
-                centrale.SetSensoriN(30 + i);
+                centrale.GetSensoriN(30 + i);
                 r.Descr = centrale.DescrSensore;
                 r.Allert = centrale.Chime;
                 r.Tamper = centrale.SetSensoreTecnologico;
@@ -140,11 +140,11 @@ namespace CECommunicator
             }
             for (int i = 0; i < 16; i++)
             {
-                centrale.SetSensoriN(34 + i);
+                centrale.GetSensoriN(34 + i);
                 sensBidirez[i].Descr = centrale.DescrSensore;
                 sensBidirez[i].CodRadio = centrale.SensCodiceRadio;
                 sensBidirez[i].Appreso = centrale.SensoreAbil;
-                centrale.SetInseritoreN(i);
+                centrale.GetInseritoreN(i);
                 inseritore[i].Descr = centrale.DescrInseritore;
                 inseritore[i].SMS = centrale.AbilTxSegnalazioni;
                 inseritore[i].CodRadio = centrale.InsCodiceRadio;
@@ -153,7 +153,7 @@ namespace CECommunicator
             for (int i = 0; i < 8; i++)
             {
                 Modem r = modem[i];
-                centrale.SetModemN(i);
+                centrale.GetModemN(i);
                 r.AbilNumero = centrale.AbilNumero;
                 r.Telefono = centrale.NumTelefono;
                 r.SMSAll = centrale.AbilTxAllarmi;
@@ -179,7 +179,7 @@ namespace CECommunicator
             {
                 SensRadio r = sensRadio[i];
                 r.SaveValori();
-                centrale.SetSensoriN(i);
+                centrale.GetSensoriN(i);
                 centrale.DescrSensore = r.Descr;
                 centrale.Chime = r.Allert;
                 centrale.SetChimeVocale = r.Vocale;
@@ -194,13 +194,13 @@ namespace CECommunicator
                 centrale.SetSirenaPerTecnologicoOEsterno = r.Sirena;
                 centrale.SetSuoneriaPerTecnologicoOEsterno = r.Suoneria;
                 centrale.SensCodiceRadio = r.CodRadio;
-                centrale.GetSensoriN(i);
+                centrale.SetSensoriN(i);
             }
             for (int i = 0; i < 4; i++)
             {
                 SensFilo r = sensFilo[i];
                 r.SaveValori();
-                centrale.SetSensoriN(30 + i);
+                centrale.GetSensoriN(30 + i);
                 centrale.DescrSensore = r.Descr;
                 centrale.Chime = r.Allert;
                 centrale.SetSensoreTecnologico = r.Tamper;
@@ -212,27 +212,27 @@ namespace CECommunicator
                 centrale.SetAvvisiVocaliPerTecnologicoOEsterno = r.AvvVocali;
                 centrale.SetSirenaPerTecnologicoOEsterno = r.Sirena;
                 centrale.SetSuoneriaPerTecnologicoOEsterno = r.Suoneria;
-                centrale.GetSensoriN(30 + i);
+                centrale.SetSensoriN(30 + i);
             }
             for (int i = 0; i < 16; i++)
             {
                 sensBidirez[i].SaveValori();
-                centrale.SetSensoriN(34 + i);
+                centrale.GetSensoriN(34 + i);
                 centrale.DescrSensore = sensBidirez[i].Descr;
                 centrale.SensCodiceRadio = sensBidirez[i].CodRadio;
-                centrale.GetSensoriN(34 + i);
+                centrale.SetSensoriN(34 + i);
                 inseritore[i].SaveValori();
-                centrale.SetInseritoreN(i);
+                centrale.GetInseritoreN(i);
                 centrale.DescrInseritore = inseritore[i].Descr;
                 centrale.AbilTxSegnalazioni = inseritore[i].SMS;
                 centrale.InsCodiceRadio = inseritore[i].CodRadio;
-                centrale.GetInseritoreN(i);
+                centrale.SetInseritoreN(i);
             }
             for (int i = 0; i < 8; i++)
             {
                 Modem r = modem[i];
                 r.SaveValori();
-                centrale.SetModemN(i);
+                centrale.GetModemN(i);
                 centrale.AbilNumero = r.AbilNumero;
                 centrale.NumTelefono = r.Telefono;
                 centrale.AbilTxAllarmi = r.SMSAll;
@@ -244,7 +244,7 @@ namespace CECommunicator
                 centrale.AbilChiamataDirettaAllarme = r.ChiaAll;
                 centrale.AbilChiamataDirettaPanico = r.ChiaPanico;
                 centrale.AbilChiamataDirettaTeleAlr = r.ChiaAllSil;
-                centrale.GetModemN(i);
+                centrale.SetModemN(i);
             }
         }
 
@@ -304,12 +304,12 @@ namespace CECommunicator
             FLTest.Controls.Clear();
             for (int slot = 0; slot < 50; slot++)
             {
-                centrale.SetSensoriN(slot);
+                centrale.GetSensoriN(slot);
                 int tipo = (slot < 30) ? 1 : ((slot < 34) ? 2 : 3);
                 if ((tipo == 2) ? centrale.Attivo : centrale.SensoreAbil)
                     FLTest.Controls.Add(new TestControl { Text = centrale.DescrSensore.Trim(), NumSens = slot, Tipo = tipo });
             }
-            oApp.InTEstSensori = true;
+            oApp.InTestSensori = true;
             BtnAvviaTest.Enabled = false;
             BtnFermaTest.Enabled = true;
             BgwTest.RunWorkerAsync();
@@ -325,7 +325,7 @@ namespace CECommunicator
         /// </summary>
         private void BgwTest_DoWork(object sender, DoWorkEventArgs e)
         {
-            while (oApp.InTEstSensori)
+            while (oApp.InTestSensori)
             {
                 if (CComm.Ricevi() && CComm.MsgRx[0] == (byte)C_CE33.TCmd.CmdTESTSENSORI)
                 {
@@ -343,7 +343,7 @@ namespace CECommunicator
 
         private void FermaTest()
         {
-            oApp.InTEstSensori = false;
+            oApp.InTestSensori = false;
             centrale.SendCommand((byte)C_CE33.TCmd.CmdSTOPTEST, 0);
             // The worker stops when its read times out; until then nothing else may read the link.
             Enabled = false;
@@ -367,7 +367,7 @@ namespace CECommunicator
 
         private void FCE33STD_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (oApp.InTEstSensori)
+            if (oApp.InTestSensori)
                 FermaTest();
             oApp.TmrAck.Stop();
             if (CComm.Connesso)

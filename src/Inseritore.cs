@@ -188,7 +188,7 @@ namespace CECommunicator
                 {
                     MessageBox.Show("Codice radio già appreso in centrale!", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else if (CheckExistCodice(centrale.SensCodiceRadio))
+                else if (CodiceLibero(centrale.SensCodiceRadio))
                 {
                     // Each row has a slot of LENSENSORE bytes in TSensorTot; row 1 starts at
                     // offset 0, row 3 at 2 × LENSENSORE.
@@ -275,11 +275,10 @@ namespace CECommunicator
         }
 
         /// <summary>
-        /// Returns true when no other row already holds the code, and false when one does. The
-        /// result is inverted from what the name suggests. Rows missing from the parent are
-        /// skipped.
+        /// Returns true when no other row already holds the code, and false when one does. Rows
+        /// missing from the parent are skipped.
         /// </summary>
-        private bool CheckExistCodice(string CRadio)
+        private bool CodiceLibero(string CRadio)
         {
             for (int index = 1; index <= 16; ++index)
             {

@@ -285,7 +285,7 @@ namespace CECommunicator
         /// Wired to CheckedChanged on all four buttons, so it also runs for the button being
         /// unchecked; only the checked one sets state.
         /// </summary>
-        private void RBConnessione_Click(object sender, EventArgs e)
+        private void RBConnessione_CheckedChanged(object sender, EventArgs e)
         {
             if (RBBLT.Checked)
             {
@@ -370,24 +370,24 @@ namespace CECommunicator
             RBOffLine.FlatAppearance.CheckedBackColor = Color.FromArgb(128, 255, 128);
             RBOffLine.Name = "RBOffLine";
             RBOffLine.UseVisualStyleBackColor = true;
-            RBOffLine.CheckedChanged += RBConnessione_Click;
+            RBOffLine.CheckedChanged += RBConnessione_CheckedChanged;
             componentResourceManager.ApplyResources(RBModem, "RBModem");
             RBModem.FlatAppearance.CheckedBackColor = Color.FromArgb(128, 255, 128);
             RBModem.Name = "RBModem";
             RBModem.UseVisualStyleBackColor = true;
-            RBModem.CheckedChanged += RBConnessione_Click;
+            RBModem.CheckedChanged += RBConnessione_CheckedChanged;
             componentResourceManager.ApplyResources(RB232, "RB232");
             RB232.FlatAppearance.CheckedBackColor = Color.FromArgb(128, 255, 128);
             RB232.Name = "RB232";
             RB232.UseVisualStyleBackColor = true;
-            RB232.CheckedChanged += RBConnessione_Click;
+            RB232.CheckedChanged += RBConnessione_CheckedChanged;
             componentResourceManager.ApplyResources(RBBLT, "RBBLT");
             RBBLT.Checked = true;
             RBBLT.FlatAppearance.CheckedBackColor = Color.FromArgb(128, 255, 128);
             RBBLT.Name = "RBBLT";
             RBBLT.TabStop = true;
             RBBLT.UseVisualStyleBackColor = true;
-            RBBLT.CheckedChanged += RBConnessione_Click;
+            RBBLT.CheckedChanged += RBConnessione_CheckedChanged;
             listaCentrali.BorderStyle = BorderStyle.FixedSingle;
             componentResourceManager.ApplyResources(listaCentrali, "listaCentrali");
             listaCentrali.Name = "listaCentrali";

@@ -175,7 +175,7 @@ namespace CECommunicator
                 MessageBox.Show("Codice radio già appreso in centrale!", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (CheckExistCodice(centrale.SensCodiceRadio))
+            if (CodiceLibero(centrale.SensCodiceRadio))
             {               
                 // Rows map to slot 34 + Numero - 1, so row 1 lands at byte LENSENSORE * 34 and row
                 // 16 at LENSENSORE * 49.
@@ -268,7 +268,7 @@ namespace CECommunicator
         /// Returns true when no sibling row named sensBidirez1 to sensBidirez16 already holds
         /// CRadio; the calling row is checked too.
         /// </summary>
-        private bool CheckExistCodice(string CRadio)
+        private bool CodiceLibero(string CRadio)
         {
             for (int n = 1; n <= 16; n++)
             {

@@ -301,7 +301,7 @@ namespace CECommunicator
             }
             // Returns true when no sibling panel already holds this code, so true means the code
             // may be stored here.
-            if (CheckExistCodice(centrale.SensCodiceRadio))
+            if (CodiceLibero(centrale.SensCodiceRadio))
             {
                 // The slot's record sits at LENSENSORE * (slot number - 1) in the sensor table.
                 // Slot 1 starts at 0 and slot 3 at 2 × LENSENSORE.
@@ -526,7 +526,7 @@ namespace CECommunicator
         /// stored codes of exactly 6 characters are compared. This panel is included, so a code it
         /// already holds also counts as taken.
         /// </summary>
-        private bool CheckExistCodice(string CRadio)
+        private bool CodiceLibero(string CRadio)
         {
             for (int i = 1; i <= 30; i++)
             {
